@@ -390,7 +390,6 @@ public class Form1 : System.Windows.Forms.Form
 			// 
 			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
 			this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-			this.imageList1.Images.SetKeyName(0, "");
 			// 
 			// toolStrip1
 			// 
@@ -1481,9 +1480,9 @@ public class Form1 : System.Windows.Forms.Form
 	// ファイルを開く
 	private void file_open(string fi)
 	{
-		string fname = fi.Substring(fi.LastIndexOf("\\")+1, fi.Length-fi.LastIndexOf("\\")-1);
+		string fname = Path.GetFileName(fi);
 		filename = fi;
-		filedir = fi.Substring(0,fi.LastIndexOf("\\"));
+		filedir = Path.GetDirectoryName(fi);
 
 		labelFname.Text = fname;
 		int i;
@@ -1581,7 +1580,6 @@ public class Form1 : System.Windows.Forms.Form
 			if(min > imf[i]) min = imf[i];
 		}
 		mid = (max+min)/2;
-		interpolation(); // 断面の計算
 		labelMax.Text = max.ToString();
 		labelMin.Text = min.ToString();
 		if(menuItemVProfileX.Checked){
@@ -1606,6 +1604,9 @@ public class Form1 : System.Windows.Forms.Form
 		numericUpDownXm.Minimum = -imgsize/2;
 		numericUpDownYm.Minimum = -imgsize/2 + 1;
 		numericUpDownZm.Minimum = -imgsize/2 + 1;
+		// Lowering the maxima clamps the spinners, whose handlers move the cursor; it starts at the centre.
+		sx = sy = sz = imgsize/2;	// 画像の中央線を求める
+		interpolation(); // 断面の計算
 		// Setting the spinner limits before display keeps the values assigned in display within
 		// range.
 		display(); // 表示
@@ -1907,7 +1908,7 @@ public class Form1 : System.Windows.Forms.Form
 
 	// ファイルを保存（.img）
 	private void file_save(string fi){
-		string fname = fi.Substring(fi.LastIndexOf("\\")+1, fi.Length-fi.LastIndexOf("\\")-1);
+		string fname = Path.GetFileName(fi);
 		filename = fi;
 		labelFname.Text = fname;
 		using (BinaryWriter sw = new BinaryWriter(File.Create(fi))) {
@@ -1942,7 +1943,7 @@ public class Form1 : System.Windows.Forms.Form
 	/// Writes an n-by-n slice taken back out of the 256x256 display buffer.
 	/// </summary>
 	private void file_save_2d(string fi, float[] img2){
-		string fname = fi.Substring(fi.LastIndexOf("\\")+1, fi.Length-fi.LastIndexOf("\\")-1);
+		string fname = Path.GetFileName(fi);
 		filename = fi;
 		labelFname.Text = fname;
 		using (BinaryWriter sw = new BinaryWriter(File.Create(fi))) {
