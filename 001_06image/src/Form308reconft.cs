@@ -697,11 +697,11 @@ void othogonal(double[] pr, int px, int pa)
 		for(cnt=1;cnt<px;cnt++){
 			prOneRound[(pa+2)*px+cnt] = pr[px+px-cnt];
 		}
-		prOneRound[(pa+3)*px+0] = pr[px];
+		prOneRound[(pa+3)*px+0] = pr[2*px];
 		for(cnt=1;cnt<px;cnt++){
 			prOneRound[(pa+3)*px+cnt] = pr[2*px+px-cnt];
 		}
-		prOneRound[(pa+4)*px+0] = pr[px];
+		prOneRound[(pa+4)*px+0] = pr[3*px];
 		for(cnt=1;cnt<px;cnt++){
 			prOneRound[(pa+4)*px+cnt] = pr[3*px+px-cnt];
 		}

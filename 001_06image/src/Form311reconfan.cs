@@ -371,9 +371,9 @@ namespace _06image
 				prj[ix]=0.0;
 			}
 
-			sp=new double[px+pa+2];
-			n1=new int[px+pa+2];
-			n2=new int[px+pa+2];
+			sp=new double[nx+ny+2];
+			n1=new int[nx+ny+2];
+			n2=new int[nx+ny+2];
 
 			Bitmap bmp=new Bitmap(257,1);
 			Graphics ag=Graphics.FromImage(bmp);
