@@ -130,14 +130,14 @@ public class Form1 : System.Windows.Forms.Form
 			// 
 			this.labelFname.Location = new System.Drawing.Point(51, 340);
 			this.labelFname.Name = "labelFname";
-			this.labelFname.Size = new System.Drawing.Size(258, 16);
+			this.labelFname.Size = new System.Drawing.Size(258, 20);
 			this.labelFname.Text = "画像 1";
 			// 
 			// labelSize
 			// 
-			this.labelSize.Location = new System.Drawing.Point(51, 56);
+			this.labelSize.Location = new System.Drawing.Point(51, 54);
 			this.labelSize.Name = "labelSize";
-			this.labelSize.Size = new System.Drawing.Size(258, 16);
+			this.labelSize.Size = new System.Drawing.Size(258, 20);
 			this.labelSize.Text = "[ size && type ]";
 			this.labelSize.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
@@ -337,7 +337,7 @@ public class Form1 : System.Windows.Forms.Form
 			// 
 			// Form1
 			// 
-			this.ClientSize = new System.Drawing.Size(360, 364);
+			this.ClientSize = new System.Drawing.Size(360, 368);
 			this.Controls.Add(this.pictureBoxDsp);
 			this.Controls.Add(this.labelSize);
 			this.Controls.Add(this.labelFname);

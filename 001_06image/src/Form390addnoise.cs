@@ -33,7 +33,7 @@ namespace _06image
 			// 
 			this.label1.Location = new System.Drawing.Point(12, 16);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(64, 16);
+			this.label1.Size = new System.Drawing.Size(64, 20);
 			this.label1.Text = "標準偏差";
 			// 
 			// numericUpDownSD
@@ -50,7 +50,7 @@ namespace _06image
 			// 
 			this.buttonOK.Location = new System.Drawing.Point(20, 44);
 			this.buttonOK.Name = "buttonOK";
-			this.buttonOK.Size = new System.Drawing.Size(75, 23);
+			this.buttonOK.Size = new System.Drawing.Size(75, 26);
 			this.buttonOK.TabIndex = 1;
 			this.buttonOK.Text = "OK";
 			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
@@ -60,7 +60,7 @@ namespace _06image
 			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.buttonCancel.Location = new System.Drawing.Point(101, 44);
 			this.buttonCancel.Name = "buttonCancel";
-			this.buttonCancel.Size = new System.Drawing.Size(75, 23);
+			this.buttonCancel.Size = new System.Drawing.Size(75, 26);
 			this.buttonCancel.TabIndex = 2;
 			this.buttonCancel.Text = "キャンセル";
 			// 
@@ -68,7 +68,7 @@ namespace _06image
 			// 
 			this.AcceptButton = this.buttonOK;
 			this.CancelButton = this.buttonCancel;
-			this.ClientSize = new System.Drawing.Size(192, 78);
+			this.ClientSize = new System.Drawing.Size(192, 82);
 			this.Controls.Add(this.buttonCancel);
 			this.Controls.Add(this.buttonOK);
 			this.Controls.Add(this.numericUpDownSD);

@@ -52,28 +52,28 @@ namespace _06image
 			// 
 			this.labelX.Location = new System.Drawing.Point(8, 11);
 			this.labelX.Name = "labelX";
-			this.labelX.Size = new System.Drawing.Size(56, 16);
+			this.labelX.Size = new System.Drawing.Size(56, 20);
 			this.labelX.Text = "x 座標";
 			// 
 			// labelY
 			// 
 			this.labelY.Location = new System.Drawing.Point(8, 35);
 			this.labelY.Name = "labelY";
-			this.labelY.Size = new System.Drawing.Size(56, 16);
+			this.labelY.Size = new System.Drawing.Size(56, 20);
 			this.labelY.Text = "y 座標";
 			// 
 			// labelZ
 			// 
 			this.labelZ.Location = new System.Drawing.Point(8, 59);
 			this.labelZ.Name = "labelZ";
-			this.labelZ.Size = new System.Drawing.Size(56, 16);
+			this.labelZ.Size = new System.Drawing.Size(56, 20);
 			this.labelZ.Text = "z 座標";
 			// 
 			// labelV
 			// 
 			this.labelV.Location = new System.Drawing.Point(8, 83);
 			this.labelV.Name = "labelV";
-			this.labelV.Size = new System.Drawing.Size(56, 16);
+			this.labelV.Size = new System.Drawing.Size(56, 20);
 			this.labelV.Text = "画素値";
 			// 
 			// textBoxX

@@ -55,25 +55,25 @@ namespace _06image
 			// 
 			this.labelMax.Location = new System.Drawing.Point(4, 8);
 			this.labelMax.Name = "labelMax";
-			this.labelMax.Size = new System.Drawing.Size(64, 16);
+			this.labelMax.Size = new System.Drawing.Size(64, 20);
 			this.labelMax.TabIndex = 1;
 			this.labelMax.Text = "Max";
 			this.labelMax.TextAlign = System.Drawing.ContentAlignment.TopRight;
 			// 
 			// labelMid
 			// 
-			this.labelMid.Location = new System.Drawing.Point(4, 65);
+			this.labelMid.Location = new System.Drawing.Point(4, 63);
 			this.labelMid.Name = "labelMid";
-			this.labelMid.Size = new System.Drawing.Size(64, 16);
+			this.labelMid.Size = new System.Drawing.Size(64, 20);
 			this.labelMid.TabIndex = 2;
 			this.labelMid.Text = "Mid";
 			this.labelMid.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// labelMin
 			// 
-			this.labelMin.Location = new System.Drawing.Point(4, 122);
+			this.labelMin.Location = new System.Drawing.Point(4, 118);
 			this.labelMin.Name = "labelMin";
-			this.labelMin.Size = new System.Drawing.Size(64, 16);
+			this.labelMin.Size = new System.Drawing.Size(64, 20);
 			this.labelMin.TabIndex = 3;
 			this.labelMin.Text = "Min";
 			this.labelMin.TextAlign = System.Drawing.ContentAlignment.BottomRight;

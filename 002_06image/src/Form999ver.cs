@@ -34,20 +34,20 @@ namespace _06image
 			// 
 			this.labelName.Location = new System.Drawing.Point(16, 16);
 			this.labelName.Name = "labelName";
-			this.labelName.Size = new System.Drawing.Size(200, 16);
+			this.labelName.Size = new System.Drawing.Size(200, 20);
 			this.labelName.Text = "画像表示3D";
 			// 
 			// labelVersion
 			// 
 			this.labelVersion.Location = new System.Drawing.Point(16, 40);
 			this.labelVersion.Name = "labelVersion";
-			this.labelVersion.Size = new System.Drawing.Size(200, 16);
+			this.labelVersion.Size = new System.Drawing.Size(200, 20);
 			// 
 			// buttonOK
 			// 
 			this.buttonOK.Location = new System.Drawing.Point(141, 68);
 			this.buttonOK.Name = "buttonOK";
-			this.buttonOK.Size = new System.Drawing.Size(75, 23);
+			this.buttonOK.Size = new System.Drawing.Size(75, 26);
 			this.buttonOK.TabIndex = 0;
 			this.buttonOK.Text = "OK";
 			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
@@ -56,7 +56,7 @@ namespace _06image
 			// 
 			this.AcceptButton = this.buttonOK;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
-			this.ClientSize = new System.Drawing.Size(232, 100);
+			this.ClientSize = new System.Drawing.Size(232, 104);
 			this.Controls.Add(this.buttonOK);
 			this.Controls.Add(this.labelVersion);
 			this.Controls.Add(this.labelName);

@@ -129,7 +129,7 @@ namespace Registration_Vewer_Ver._2
                     progressBar1.Value += 5;
                     // x[0] is read as the fitted increment once the search returns. n2 is the
                     // iteration count for this stage.
-                    n2 = s_simp(x, x0, l, EPS, s_mtl2, sender, e);
+                    n2 = s_simp(x, x0, l, EPS, new f1[] { s_mtl2 }, sender, e);
                     progressBar1.Value += 5;
                     n += n2;
                     if (plane_no == 1)
@@ -426,7 +426,7 @@ namespace Registration_Vewer_Ver._2
                 progressBar1.Value += 5;
                 // simp minimises mtl2, which returns the negative of the mutual information, so
                 // the search maximises the mutual information.
-                n2 = simp(x, x0, l, EPS, mtl2, sender, e);
+                n2 = simp(x, x0, l, EPS, new f1[] { mtl2 }, sender, e);
                 progressBar1.Value += 5;
                 n += n2;
                 if (plane_no == 1)

@@ -678,11 +678,6 @@ namespace Registration_Vewer_Ver._2
                         }
                         else
                         {
-                            // Marginal entropy terms are added once per non-empty joint cell, not
-                            // once per bin, so hx and hy are weighted by how many occupied cells
-                            // share that row or column.
-                            hx += -(double)Wx[x] * Math.Log((double)Wx[x]) / Math.Log(2);
-                            hy += -(double)Wy[y] * Math.Log((double)Wy[y]) / Math.Log(2);
                             mi += pab[y * bn + x] * Math.Log((double)pab[y * bn + x] / (double)(Wx[x] * Wy[y])) / Math.Log(2);
                         }
                     }
@@ -691,6 +686,12 @@ namespace Registration_Vewer_Ver._2
             }
             if (radio_NMI.Checked)
             {
+                // The marginal entropies H(A) and H(B), each term once per bin.
+                for (x = 0; x < bn; x++)
+                {
+                    if (Wx[x] != 0) hx += -(double)Wx[x] * Math.Log((double)Wx[x]) / Math.Log(2);
+                    if (Wy[x] != 0) hy += -(double)Wy[x] * Math.Log((double)Wy[x]) / Math.Log(2);
+                }
                 // hx+hy-mi stands for the joint entropy; the factor 1000 only rescales the score.
                 mi = (double)1000f * (hx + hy) / (hx + hy - mi);
             }

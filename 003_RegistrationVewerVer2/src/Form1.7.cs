@@ -31,7 +31,22 @@ namespace Registration_Vewer_Ver._2
         public static int Nx =0, Ny =0, Nz=0, Bn =0, Clear=0;
         public static int max = -32768, min = 32767, max2 = -32768, min2 = 32767;
         public static float fmax = -32768f, fmin = 32767f, fmax2 = -32768f, fmin2 = 32767f;
-        private int cl_m, cl_p;
+        // Blend weights of the fused views; 1 and 1 are what numeric_clear gives for 0.
+        private int cl_m = 1, cl_p = 1;
+        // Registration stage and its state, and the manual drag state of the three volume-2 views.
+        private int plane_no, rt, p1;
+        private int mstart1, mstart2, mstart3, mend1, mend2, mend3;
+        private int mstartX1, mstartX2, mstartX3, mstartY1, mstartY2, mstartY3;
+        private int mendX1, mendX2, mendX3, mendY1, mendY2, mendY3;
+        private int startX_c, startY_c;
+        // Shift and angle totals of volume 2: automatic (x1, r_xy...), random test (rx, r_rxy...),
+        // second pass (rx2, r_rxy2...), manual (mx, mr_xy...); g is the centre-of-gravity shift.
+        private double x1, y1, z1, r_xy, r_zy, r_zx;
+        private double rx, ry, rz, r_rxy, r_rzy, r_rzx;
+        private double rx2, ry2, rz2, r_rxy2, r_rzy2, r_rzx2;
+        private double mx, my, mz, mr_xy, mr_zy, mr_zx;
+        private float gx, gy, gz;
+        private Graphics grfx;
         public static int MAX_LOOP = 1000;
         public static double EPS = 0.0;
         public static double PI = 3.1415926535;
@@ -150,18 +165,18 @@ namespace Registration_Vewer_Ver._2
                     {
                         // With ny below 256 each source row is drawn twice, and the columns are
                         // taken one to one.
-                        cf = (int)((float)((IMG[(int)z / 2 * 256 + (int)x] - fmin) / (float)(fmax - fmin)) * 255);
-                        cf2 = (int)((float)((IMG2[(int)z / 2 * 256 + (int)x] - fmin2) / (float)(fmax2 - fmin2)) * 255);
+                        cf = (int)((float)((IMG[(int)z / 2 * 256 + (int)x] - min) / (float)(max - min)) * 255);
+                        cf2 = (int)((float)((IMG2[(int)z / 2 * 256 + (int)x] - min2) / (float)(max2 - min2)) * 255);
                     }
                     else if (nx == 512 && ny == 512)
                     {
-                        cf = (int)((float)((IMG[(int)z * 2 * 512 + (int)x * 2] - fmin) / (float)(fmax - fmin)) * 255);
-                        cf2 = (int)((float)((IMG2[(int)z * 2 * 512 + (int)x * 2] - fmin2) / (float)(fmax2 - fmin2)) * 255);
+                        cf = (int)((float)((IMG[(int)z * 2 * 512 + (int)x * 2] - min) / (float)(max - min)) * 255);
+                        cf2 = (int)((float)((IMG2[(int)z * 2 * 512 + (int)x * 2] - min2) / (float)(max2 - min2)) * 255);
                     }
                     else
                     {
-                        cf = (int)((float)((IMG[(int)z / 2 * 512 + (int)x * 2] - fmin) / (float)(fmax - fmin)) * 255);
-                        cf2 = (int)((float)((IMG2[(int)z / 2 * 512 + (int)x *2] - fmin2) / (float)(fmax2 - fmin2)) * 255);
+                        cf = (int)((float)((IMG[(int)z / 2 * 512 + (int)x * 2] - min) / (float)(max - min)) * 255);
+                        cf2 = (int)((float)((IMG2[(int)z / 2 * 512 + (int)x *2] - min2) / (float)(max2 - min2)) * 255);
                     }
                     
                     if (cf < 0)

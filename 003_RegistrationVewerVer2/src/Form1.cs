@@ -10,6 +10,11 @@ namespace Registration_Vewer_Ver._2
 	/// </summary>
 	public partial class Form1 : System.Windows.Forms.Form
 	{
+		public Form1()
+		{
+			InitializeComponent();
+		}
+
 		/// <summary>
 		/// Loads the first volume, stores it in IMG3 or fIMG3, and draws its three middle slices in
 		/// grey into pic1_XY, pic1_ZY and pic1_ZX.
@@ -20,7 +25,7 @@ namespace Registration_Vewer_Ver._2
 			{
 				this.radioRegist.Checked = false;
 				string str = openFileDialog1.FileName;
-				Form.ActiveForm.Text = openFileDialog1.FileName;
+				this.Text = openFileDialog1.FileName;
 				System.IO.FileStream fs = new System.IO.FileStream(str, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 				// Nx, Ny, Nz and Bn are read from the numeric boxes only while they are still
 				// zero. After the first load, edits to those boxes do not change the size of later
@@ -573,19 +578,19 @@ namespace Registration_Vewer_Ver._2
 					}
 					else if (nx == 256 && ny < 256)
 					{
-						value = (int)((IMG[(i / 2) * 256 + j] - fmin) / (float)(fmax - fmin) * 255.0f);
-						value2 = (int)((IMG2[(i / 2) * 256 + j] - fmin2) / (float)(fmax2 - fmin2) * 255.0f);
+						value = (int)((IMG[(i / 2) * 256 + j] - min) / (float)(max - min) * 255.0f);
+						value2 = (int)((IMG2[(i / 2) * 256 + j] - min2) / (float)(max2 - min2) * 255.0f);
 					}
 					else
 						if (nx == 512 && ny == 512)
 					{
-						value = (int)((IMG[(i * 2) * 512 + (j * 2)] - fmin) / (float)(fmax - fmin) * 255.0f);
-						value2 = (int)((IMG2[(i * 2) * 512 + (j * 2)] - fmin2) / (float)(fmax2 - fmin2) * 255.0f);
+						value = (int)((IMG[(i * 2) * 512 + (j * 2)] - min) / (float)(max - min) * 255.0f);
+						value2 = (int)((IMG2[(i * 2) * 512 + (j * 2)] - min2) / (float)(max2 - min2) * 255.0f);
 					}
 					else
 					{
-						value = (int)((IMG[(i / 2) * 512 + (j * 2)] - fmin) / (float)(fmax - fmin) * 255.0f);
-						value2 = (int)((IMG2[(i / 2) * 512 + (j * 2)] - fmin2) / (float)(fmax2 - fmin2) * 255.0f);
+						value = (int)((IMG[(i / 2) * 512 + (j * 2)] - min) / (float)(max - min) * 255.0f);
+						value2 = (int)((IMG2[(i / 2) * 512 + (j * 2)] - min2) / (float)(max2 - min2) * 255.0f);
 					}
 					if (value < 0)
 					{
@@ -882,7 +887,7 @@ namespace Registration_Vewer_Ver._2
 			{
 				this.radioRegist.Checked = false;
 				string str = openFileDialog1.FileName;
-				Form.ActiveForm.Text = openFileDialog1.FileName;
+				this.Text = openFileDialog1.FileName;
 				System.IO.FileStream fs = new System.IO.FileStream(str, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 
 				// These dimensions are shared with the first load. Whichever file is opened first
