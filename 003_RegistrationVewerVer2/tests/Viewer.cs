@@ -44,9 +44,11 @@ class Viewer : IDisposable
 	public void Menu(string item) { Get<MenuItem>(item).PerformClick(); }
 
 	// Opens a file through a menu item: the open dialog gets the path in its file name box and
-	// its Open button is pressed, as a user would.
+	// its Open button is pressed, as a user would. The dialog starts in the test folder, not in a
+	// folder Mono remembers from an earlier run, which may be gone.
 	public void Open(string item, string path)
 	{
+		Get<OpenFileDialog>("openFileDialog1").InitialDirectory = Environment.CurrentDirectory;
 		var timer = new Timer { Interval = 50 };
 		timer.Tick += (s, e) => {
 			var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
