@@ -70,8 +70,9 @@ public class RuleTests
 			img = ramp();
 			Ui.Call(v.F, "rotate_zx", img, 8, 8, 4, 1.0, 0.0, 0.0);
 			Assert.Equal(200 + 30 + 4, img[64 + 3 * 8 + 4], 3);
-			var s = new short[8 * 8 * 4];
-			for (int i = 0; i < s.Length; i++) s[i] = (short)ramp()[i];
+			img = ramp();
+			var s = new short[img.Length];
+			for (int i = 0; i < s.Length; i++) s[i] = (short)img[i];
 			Ui.Call(v.F, "s_rotate_xy", s, 8, 8, 4, 2.0, 0.0, 0.0);
 			Assert.Equal(103 + 30, s[64 + 3 * 8 + 5]);
 		}
