@@ -626,8 +626,7 @@ namespace Registration_Vewer_Ver._2
         {
             int y, x;
             float pt = 0;
-            // The marginals have a fixed length of 128, so bn must not exceed 128.
-            float[] Wx = new float[128], Wy = new float[128];
+            float[] Wx = new float[bn], Wy = new float[bn];
             double mi = 0, hx = 0, hy = 0;
 
 

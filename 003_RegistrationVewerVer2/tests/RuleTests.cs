@@ -19,6 +19,13 @@ public class RuleTests
 			// H(A) = H(B) = 1 bit, so NMI = 1000 * 2 / (2 - MI) = 1161.5
 			Assert.Equal(1161.5, score(), 1);
 			Assert.Equal(2000, (double)Ui.Call(v.F, "mutual", new float[] { .5f, 0, 0, .5f }, 2), 3);
+			// As many bins as the spinner allows: equal volumes share 8 bits, so NMI = 1000 * 16 / 8
+			var diagonal = new float[256 * 256];
+			for (int i = 0; i < 256; i++) diagonal[i * 257] = 1;
+			Assert.Equal(2000, (double)Ui.Call(v.F, "mutual", diagonal, 256), 2);
+			v.Get<RadioButton>("radio_MI").Checked = true;
+			for (int i = 0; i < 256; i++) diagonal[i * 257] = 1;
+			Assert.Equal(8, (double)Ui.Call(v.F, "mutual", diagonal, 256), 4);
 		}
 	}
 
