@@ -278,14 +278,16 @@ namespace _06image
 		}
 
 		/// <summary>
-		/// When imf has the same length as fr, fr is not padded, so zp is taken as 1 for the
+		/// When prj has the same length as fr, fr is not padded, so zp is taken as 1 for the
 		/// centring below.
 		/// </summary>
 		private void buttonReal_Click(object sender, System.EventArgs e)
 		{
-			if (form1.imf.Length == fr.Length){
+			if (prj.Length == fr.Length){
 				zp = 1;
 			}
+			form1.imf = new double[nx * ny];
+			form1.ny = ny;
 			// Shows the central nx samples of each padded row; rows at or past pa are blanked.
 			for (int y = 0; y < ny; y++){
 				if (y < pa){
@@ -302,9 +304,11 @@ namespace _06image
 		private void buttonImaginary_Click(object sender, System.EventArgs e)
 		{
 			if (fi == null) return;
-			if (form1.imf.Length == fi.Length){
+			if (prj.Length == fi.Length){
 				zp = 1;
 			}
+			form1.imf = new double[nx * ny];
+			form1.ny = ny;
 			for (int y = 0; y < ny; y++){
 				if (y < pa){
 					for (int x = 0; x < nx; x++)

@@ -185,6 +185,28 @@ public class DemoTests : IDisposable
 	}
 
 	[Fact]
+	public void RealAndImaginaryPartsOfFewerProjectionsThanRowsShowBlankRowsFromPa()
+	{
+		f.menuItemDFBP.PerformClick();
+		var demo = Ui.Get<Form309reconfbp>(f, "form309");
+		Set(demo, "numericUpDownProjection", 64);   // 64 angles padded 4 times: as many values as the 256² image
+		Press(demo, "buttonProjection");
+		Press(demo, "button1DFFT");
+		double[] real = f.imf;
+		Press(demo, "buttonImaginary");
+		double[] imaginary = (double[])f.imf.Clone();
+		Press(demo, "buttonReal");
+		Assert.Equal(256, f.ny);
+		Assert.Equal(256 * 256, f.imf.Length);
+		Assert.Equal(real, f.imf.Take(256 * 64));
+		Assert.All(f.imf.Skip(256 * 64), v => Assert.Equal(0, v));
+		Press(demo, "buttonImaginary");
+		Assert.Equal(imaginary, f.imf);
+		Assert.Contains(imaginary.Take(256 * 64), v => v != 0);
+		Assert.All(imaginary.Skip(256 * 64), v => Assert.Equal(0, v));
+	}
+
+	[Fact]
 	public void FanBeamWithFewerAnglesThanRowsReconstructsBothWays()
 	{
 		f.menuItemDFan.PerformClick();
