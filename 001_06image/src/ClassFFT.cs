@@ -198,12 +198,13 @@ namespace _06image
 
         ushort br(int nx, uint nn) {
             int m;
-            ushort jj, j1;
+            ushort jj;
+            uint j1;
 
             m = nx / 2; jj = 0; j1 = 1;
             // Reverses the low log2(nx) bits. With nx=8, 1 (001) becomes 4 (100) and 6 (110)
             // becomes 3.
-            for (j1 = 1; j1 <= m; j1 = (ushort)(j1 * 2)) {
+            for (j1 = 1; j1 <= m; j1 = j1 * 2) {
                 jj = (ushort)(jj * 2);
                 if ((nn & j1) != 0) jj++;
             }

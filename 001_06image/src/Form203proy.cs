@@ -85,7 +85,7 @@ namespace _06image {
             this.menuItemImageCopy});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(164, 70);
-            this.contextMenuStrip1.Click += new System.EventHandler(this.contextMenuStrip1_Click);
+            this.menuItemValueCopy.Click += new System.EventHandler(this.contextMenuStrip1_Click);
             // 
             // menuItemValueCopy
             // 
@@ -145,6 +145,7 @@ namespace _06image {
             }
 			// --- ここまで
             px = x;
+            aPen.Dispose();
             g.Dispose();
 			this.pictureBoxProfileY.Invalidate();               // picture BoxをRe-Drawさせる
 		}

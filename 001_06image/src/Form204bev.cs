@@ -151,6 +151,9 @@ namespace _06image
 			g.DrawString(minstr,f1,sb1,74-g.MeasureString(minstr,f1,74).Width,y1-6);
 			g.DrawString(form1.labelFname.Text,f1,sb1,210-g.MeasureString(form1.labelFname.Text,f1,300).Width/2,255);
 			g.Dispose();
+			p1.Dispose();
+			sb1.Dispose();
+			f1.Dispose();
 			pictureBoxBev.Invalidate();
 		}
 

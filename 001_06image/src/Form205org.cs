@@ -79,7 +79,7 @@ namespace _06image {
             this.ToolStripMenuYPro});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(229, 70);
-			this.contextMenuStrip1.Click += new System.EventHandler(this.contextMenuStrip1_Click);
+			this.toolStripMenuCopy.Click += new System.EventHandler(this.contextMenuStrip1_Click);
 			// 
 			// toolStripMenuCopy
 			// 
@@ -171,10 +171,12 @@ namespace _06image {
         }
 
         private void pictureBoxOriginalSize_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {
+            // A drag that leaves the picture keeps sending moves; only points on the image are read.
+            if (e.X < 0 || e.Y < 0 || e.X >= form1.nx || e.Y >= form1.ny) return;
             px = e.X; py = e.Y;
             toolStripStatusPoint.Text = "(" + px + "," + py + ")";
             // The image is shown at original size, so pointer coordinates index imf directly in
-            // row-major order. The pointer must stay inside nx by ny.
+            // row-major order.
             toolStripStatusValue.Text = "Val : " + form1.imf[py * form1.nx + px];
         }
 

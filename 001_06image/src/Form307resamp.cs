@@ -530,13 +530,14 @@ namespace _06image {
 			form1.imf = null;
 			form1.imf = new double[nx * ny];
 			form1.fileLen = nx * ny * 4;
-			Bitmap bitmap = new Bitmap(_06image.Properties.Resources.lena_std);
+			Bitmap bitmap = _06image.Properties.Resources.lena_std;
 			for (int y = 0; y < ny; y++) {
 				for (int x = 0; x < nx; x++) {
 					// Only the red channel is used as the grey value.
 					fr[y * nx + x] = bitmap.GetPixel(x, y).R;
 				}
 			}
+			bitmap.Dispose();
 			for (int i = 0; i < nx * ny; i++) form1.imf[i] = org[i] = fr[i];
 
 			form1.menuItemFUpdate.Enabled = false;
@@ -557,6 +558,7 @@ namespace _06image {
 			// The noise dialog writes into form1.imf. fr is refreshed from it afterwards, and org
 			// is left alone, so reset removes the noise.
 			form390.ShowDialog();
+			form390.Dispose();
 			
 			nx = form1.nx;
 			ny = form1.ny;
@@ -657,17 +659,17 @@ namespace _06image {
 					double dx = x - ix;
 					double dx1 = 1 - dx;
 					// Indices wrap modulo the size, so content shifted past one edge comes back on
-					// the opposite edge instead of being dropped. Adding nx first keeps the
-					// remainder non-negative for x down to -nx.
-					ix = (ix + nx) % nx;
-					ix1 = (ix1 + nx) % nx;
+					// the opposite edge instead of being dropped. Adding nx to the remainder keeps
+					// it non-negative for any x.
+					ix = (ix % nx + nx) % nx;
+					ix1 = (ix1 % nx + nx) % nx;
 					y = (double)(ny / 2) - ((double)i - (double)(nx / 2)) * sint - ((double)(ny / 2) - (double)j) * cost - ay;
 					int jy = (int)Math.Floor(y);
 					int jy1 = jy + 1;
 					double dy = y - jy;
 					double dy1 = 1 - dy;
-					jy = (jy + ny) % ny;
-					jy1 = (jy1 + ny) % ny;
+					jy = (jy % ny + ny) % ny;
+					jy1 = (jy1 % ny + ny) % ny;
 					form1.imf[j * nx + i] = dy1 * dx1 * fr[jy * nx + ix] + dy1 * dx * fr[jy * nx + ix1] + dy * dx1 * fr[jy1 * nx + ix] + dy * dx * fr[jy1 * nx + ix1];
 				}
 			}

@@ -159,13 +159,14 @@ void toolStripLenaImage_Click(System.Object sender, System.EventArgs e)
 	form1.imf = new double[nx*ny];
 	form1.fileLen = nx*ny*4;
 	
-	Bitmap bmp = new Bitmap(_06image.Properties.Resources.lena_std);
+	Bitmap bmp = _06image.Properties.Resources.lena_std;
 	for(int j=0;j<ny;j++){
 		for(int i=0;i<nx;i++){
 			// Only the red channel is used as the grey value.
 			fr[j*nx+i] = bmp.GetPixel(i, j).R;
 		}
 	}
+	bmp.Dispose();
 
 	for(int i=0;i<nx*ny;i++){
 		form1.imf[i] = org[i] = prj[i] = fr[i];
@@ -191,6 +192,7 @@ void toolStripAddNoise_Click(System.Object sender, System.EventArgs e)
 	form390 = new Form390addnoise();
 	form390.form1 = form1;
 	form390.ShowDialog();
+	form390.Dispose();
 
 	this.px = this.nx = form1.nx;
 	this.pa = this.ny = form1.ny;
@@ -261,7 +263,8 @@ void numericUpDownZeroPadding_ValueChanged(System.Object sender, System.EventArg
 
 void button1DFFT_Click(System.Object sender, System.EventArgs e)
 {
-	if(prj==null){
+	// prj must hold pa rows: after the projection count changes, 作成 makes them first.
+	if(prj==null || prj.Length != px*pa){
 		return;
 	}
 
@@ -307,7 +310,8 @@ void radioButtonSinc_CheckedChanged(System.Object sender, System.EventArgs e)
 
 void buttonOthgonal_Click(System.Object sender, System.EventArgs e)
 {
-	if(fi==null){
+	// Runs only on the spectrum of the 1D transform, made with the current pa and zp.
+	if(fi==null || fi.Length != px*pa*zp){
 		return;
 	}
 
@@ -499,6 +503,7 @@ void forward_projection(System.Object sender, System.EventArgs e)
 				// new row goes at the bottom, so the sinogram scrolls.
 				Bitmap tempbmp = new Bitmap(form1.pictureBoxDsp.Image);
 				 g.DrawImage(tempbmp,0,-1,256+2,256+2);
+				 tempbmp.Dispose();
 				 g.DrawImage(bmp1,128.0f/px - 1, 256-1, 
 				 				256+1, 1);
 			}
@@ -536,6 +541,7 @@ void forward_projection(System.Object sender, System.EventArgs e)
 			}else{
 				Bitmap tempbmp = new Bitmap(form1.pictureBoxDsp.Image);
 				 g.DrawImage(tempbmp,0,-256/ny,256+2,256+2);
+				 tempbmp.Dispose();
 				 for(int j=0;j<256/ny;j++){
 					 g.DrawImage(bmp1,128.0f/px - 2, 256-j-1, 
 					 				256+1, 1);
@@ -718,8 +724,8 @@ void othogonal(double[] pr, int px, int pa)
 					rr = px - rr;
 				}
 				int random = (int)rr;
-				// random+2 must stay at or below px, and random-1 at or above 0.
-				if(random >= 1 && random <= px-1){
+				// random+2 must stay at or below px-1, and random-1 at or above 0.
+				if(random >= 1 && random <= px-3){
 					int Random_1 = random-1;
 					int Random_2 = random+1;
 					int Random_3 = random+2;

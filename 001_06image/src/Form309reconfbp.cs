@@ -194,12 +194,13 @@ namespace _06image
 			form1.imf = null;
 			form1.imf = new double[nx * ny];
 			form1.fileLen = nx * ny * 4;
-			Bitmap bmp = new Bitmap(_06image.Properties.Resources.lena_std);
+			Bitmap bmp = _06image.Properties.Resources.lena_std;
 			for(int y = 0; y < ny; y++){
 				for(int x = 0; x < nx; x++){
 					fr[y * nx + x] = bmp.GetPixel(x, y).R;
 				}
 			}
+			bmp.Dispose();
 			for (int i = 0; i < nx * ny; i++){
 				form1.imf[i] = org[i] = prj[i] = fr[i];
 			}
@@ -226,6 +227,7 @@ namespace _06image
 			form390 = new Form390addnoise();
 			form390.form1 = form1;
 			form390.ShowDialog();
+			form390.Dispose();
 
 			px = nx = form1.nx;
 			pa = ny = form1.ny;
@@ -283,9 +285,11 @@ namespace _06image
 		/// </summary>
 		private void buttonReal_Click(object sender, System.EventArgs e)
 		{
+			int zp = this.zp;
 			if (prj.Length == fr.Length){
 				zp = 1;
 			}
+			if (fr.Length != nx * zp * pa) return;
 			form1.imf = new double[nx * ny];
 			form1.ny = ny;
 			// Shows the central nx samples of each padded row; rows at or past pa are blanked.
@@ -303,10 +307,12 @@ namespace _06image
 
 		private void buttonImaginary_Click(object sender, System.EventArgs e)
 		{
+			int zp = this.zp;
 			if (fi == null) return;
 			if (prj.Length == fi.Length){
 				zp = 1;
 			}
+			if (fi.Length != nx * zp * pa) return;
 			form1.imf = new double[nx * ny];
 			form1.ny = ny;
 			for (int y = 0; y < ny; y++){
@@ -343,7 +349,8 @@ namespace _06image
 
 		private void button1DFFT_Click(object sender, System.EventArgs e)
 		{
-			if (prj == null) return;
+			// prj must hold pa rows: after the projection count changes, 作成 makes them first.
+			if (prj == null || prj.Length != px * pa) return;
 			fr = null;
 			fr = new double[px * pa * zp];
 			this.zero_padding();
@@ -379,6 +386,9 @@ namespace _06image
 
 		private void buttonRampFiltering_Click(object sender,  System.EventArgs e)
 		{
+			// The filters and the inverse transform run only on the spectrum of the 1D transform,
+			// made with the current pa and zp.
+			if (fi.Length != px * pa * zp) return;
 			RampFilter(fr, px * zp, pa);
 			RampFilter(fi, px * zp, pa);
  			form1.imf = null;
@@ -398,6 +408,7 @@ namespace _06image
 
 		private void buttonSheppFiltering_Click(object sender, System.EventArgs e)
 		{
+			if (fi.Length != px * pa * zp) return;
 			SheppLoganFilter(fr, px * zp, pa);
 			SheppLoganFilter(fi, px * zp, pa);
  			form1.imf = null;
@@ -417,7 +428,7 @@ namespace _06image
 
 		private void button1DIFT_Click(object sender, System.EventArgs e)
 		{
-			if (prj == null) return;
+			if (prj == null || fi.Length != px * pa * zp) return;
 			ClassFFT cf = new ClassFFT();
 			cf.fft1d(-1, fr, fi, px * zp, pa);
 			cf = null;
@@ -639,6 +650,7 @@ namespace _06image
 						} else {
 							img = new Bitmap(form1.pictureBoxDsp.Image);
 							g.DrawImage(img, 0, -1, 258, 258);
+							img.Dispose();
 							g.DrawImage(bmp, 128f / px - 1, 255, 257, 1);
 						}
 					}
@@ -670,6 +682,7 @@ namespace _06image
 					} else {
 						img = new Bitmap(form1.pictureBoxDsp.Image);
 						g.DrawImage(img, 0, -256 / ny, 258, 258);
+						img.Dispose();
 						for (int k = 0; k < 256 / ny; k++){
 							g.DrawImage(bmp, (float)(128d / px - 2), 255 - k, 257, 1);
 						}
@@ -744,15 +757,16 @@ namespace _06image
 			int x;
 			double theta, tk, sk, L, a, x1, x2;
 			Bitmap img = new Bitmap(256,256);
-			// Filtered rows are px·zp wide, so px is set to that length before the rows are
-			// indexed.
-			px = nx * zp;
+			// Filtered rows are px·zp wide, so a local px of that length indexes them; the field
+			// keeps the detector width for the next transform.
+			int px = nx * zp;
 			pa = (int)numericUpDownProjection.Value;
+			if (fi.Length != px * pa) return;
 
 			form1.n0 = 0;
 			form1.nx = nx;
 			form1.ny = ny;
-			form1.fileLen = px * pa * 4;
+			form1.fileLen = nx * ny * 4;
 			form1.imf = null;
 			form1.imf = new double[nx * ny];
 			for (int i = 0; i < nx * ny; i++){

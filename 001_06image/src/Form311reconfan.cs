@@ -166,12 +166,13 @@ namespace _06image
 
 			form1.imf=null;	form1.imf=new double[nx*ny];
 			form1.fileLen=nx*ny*4;
-			Bitmap bmp=new Bitmap(_06image.Properties.Resources.lena_std);
+			Bitmap bmp=_06image.Properties.Resources.lena_std;
 			for(int y=0;y<ny;y++){
 				for(int x=0;x<nx;x++){
 					fr[y*nx+x]=bmp.GetPixel(x,y).R;
 				}
 			}
+			bmp.Dispose();
 
 			for(int i=0;i<(nx*ny);i++){
 				form1.imf[i]=org[i]=prj[i]=fr[i];
@@ -196,6 +197,7 @@ namespace _06image
 			form390=new Form390addnoise();
 			form390.form1=form1;
 			form390.ShowDialog();
+			form390.Dispose();
 			// The noise dialog changes form1.imf, so the working arrays are reloaded from it. org
 			// is kept so that Reset returns the image without noise.
 			px=nx=form1.nx;
@@ -257,6 +259,7 @@ namespace _06image
 		}
 		private void buttonFanPara_Click(object sender, System.EventArgs e)
 		{
+			if(prj.Length!=px*pa) return;
 			fanpara();
 
 			form1.n0=0;
@@ -275,6 +278,9 @@ namespace _06image
 
 		private void buttonFBP_Click(object sender, System.EventArgs e)
 		{
+			// Every step reads pa rows of prj: after the projection count changes, 作成 makes them
+			// first.
+			if(prj.Length!=px*pa) return;
 			// fr and fi are replaced with arrays zp times wider, so the filtered data lives in fr
 			// only until another action reallocates it.
 			fr=null;		fr=new double[px*pa*zp];
@@ -300,6 +306,7 @@ namespace _06image
 
 		private void buttonCorrectProjection_Click(object sender, System.EventArgs e)
 		{
+			if(prj.Length!=px*pa) return;
 			projection_correction();
 
 			form1.n0=0;
@@ -318,6 +325,7 @@ namespace _06image
 
 		private void buttonFiltering_Click(object sender, System.EventArgs e)
 		{
+			if(prj.Length!=px*pa) return;
 			ram_lak_filtering();
 
 			form1.n0=0;
@@ -336,6 +344,7 @@ namespace _06image
 
 		private void buttonWBP_Click(object sender, System.EventArgs e)
 		{
+			if(prj.Length!=px*pa) return;
 			weighted_backprojection();
 
 			form1.n0=0;
@@ -509,6 +518,7 @@ namespace _06image
 					}else{
 						Bitmap bmp2=new Bitmap(form1.pictureBoxDsp.Image);
 						g.DrawImage(bmp2,0,-1,258,258);
+						bmp2.Dispose();
 						g.DrawImage(bmp,(float)(128f/px-1),255,257,1);
 					}
 				}else if(256>px){
@@ -538,6 +548,7 @@ namespace _06image
 					}else{
 						Bitmap bmp2=new Bitmap(form1.pictureBoxDsp.Image);
 						g.DrawImage(bmp2,0,-256/ny,258,258);
+						bmp2.Dispose();
 						for(int k1=0;k1<256/ny;k1++){
 							g.DrawImage(bmp,(float)(128.0/px-2),255-k1,257,1);
 						}
@@ -654,8 +665,8 @@ namespace _06image
 
 		/// <summary>
 		/// Adds the filtered rows back over every angle with linear interpolation along the
-		/// detector, then divides by pa. The row width px is reset to nx*zp to match the padded
-		/// rows.
+		/// detector, then divides by pa. A local row width px of nx*zp matches the padded rows; the
+		/// field keeps the detector width.
 		/// </summary>
 		private void BackProjection(object sender, System.EventArgs e)
 		{
@@ -664,7 +675,7 @@ namespace _06image
 			double x1,y1;
 
 			// pa is reread from the control, so it must still equal the number of rows filtered.
-			px=nx*zp;	pa=(int)numericUpDownProjection.Value;
+			int px=nx*zp;	pa=(int)numericUpDownProjection.Value;
 			Bitmap bmp=new Bitmap(256,256);
 
 			form1.n0=0;

@@ -135,6 +135,15 @@ public class DemoTests : IDisposable
 		// A quarter turn stands the two ventricles (grey 1.0, at x = ±0.22) on the y axis.
 		Assert.Equal(1.0, f.imf[(128 + 28) * 256 + 128], 6);
 		Assert.Equal(1.0, f.imf[(128 - 28) * 256 + 128], 6);
+
+		// Shifts wrap modulo the size, also when they exceed it.
+		Set(demo, "numericUpDownRotate", 0);
+		Set(demo, "numericUpDownImageSize", 64);
+		Press(demo, "buttonResampling");
+		Set(demo, "numericUpDownMoveX", 36);
+		double[] by36 = f.imf;
+		Set(demo, "numericUpDownMoveX", 100);
+		Assert.Equal(by36, f.imf);
 	}
 
 	[Fact]
@@ -142,13 +151,24 @@ public class DemoTests : IDisposable
 	{
 		f.menuItemDFourierMethod.PerformClick();
 		var demo = Ui.Get<Form308reconft>(f, "form308");
+		Press(demo, "buttonOthgonal");                          // no spectrum yet: nothing happens
+		Assert.Equal("Shepp画像", f.labelFname.Text);
+		Set(demo, "numericUpDownProjection", 128);
+		Press(demo, "buttonProjection");
 		Set(demo, "numericUpDownProjection", 256);
+		Press(demo, "button1DFFT");                             // 128 rows made, 256 asked: nothing happens
+		Assert.Equal(128, f.ny);
 		Press(demo, "buttonProjection");
 		Assert.Equal(256, f.ny);
 		Assert.NotNull(f.pictureBoxDsp.Image);
 		Set(demo, "numericUpDownZeroPadding", 2);
 		Press(demo, "button1DFFT");
 		Choose(demo, "radioButtonPoly");
+		Set(demo, "numericUpDownZeroPadding", 4);
+		Press(demo, "buttonOthgonal");                          // the spectrum was padded twice, not four times
+		Assert.Equal(256, f.ny);
+		Assert.NotEqual("直交変換（実部画像）", f.labelFname.Text);
+		Set(demo, "numericUpDownZeroPadding", 2);
 		Press(demo, "buttonOthgonal");
 		Assert.Equal("直交変換（実部画像）", f.labelFname.Text);
 		Press(demo, "button2DIFT");
@@ -170,12 +190,32 @@ public class DemoTests : IDisposable
 		Press(demo, "button1DIFT");
 		Press(demo, "buttonBackProjection");
 		Assert.Equal(256, f.nx);
+		Assert.Equal(256 * 256 * 4, f.fileLen);
 		Assert.True(Corr(f.imf, Shepp(256)) > 0.9, "correlation " + Corr(f.imf, Shepp(256)));
+		double[] image = f.imf;
+		Set(demo, "numericUpDownProjection", 200);              // 128 rows made, 200 asked: no step runs
+		foreach (string step in new[] { "button1DFFT", "buttonRampFiltering", "buttonSheppFiltering", "button1DIFT", "buttonReal", "buttonImaginary", "buttonBackProjection" })
+			Press(demo, step);
+		Assert.Equal(image, f.imf);
+		Set(demo, "numericUpDownProjection", 128);
+		Press(demo, "button1DFFT");                             // a second reconstruction from the same projections
+		Assert.Equal(128, f.ny);
+		Press(demo, "buttonSheppFiltering");
+		Press(demo, "button1DIFT");
+		Press(demo, "buttonBackProjection");
+		Assert.Equal(image, f.imf);
 
+		// The real part of the unpadded projections leaves the padding of the next transform alone.
 		Ui.Click(demo, "toolStripResetImage");
 		Set(demo, "numericUpDownProjection", 256);
 		Press(demo, "buttonProjection");
 		Press(demo, "button1DFFT");
+		double[] spectrum = f.imf;
+		Ui.Click(demo, "toolStripResetImage");
+		Press(demo, "buttonProjection");
+		Press(demo, "buttonReal");
+		Press(demo, "button1DFFT");
+		Assert.Equal(spectrum, f.imf);
 		Press(demo, "buttonRampFiltering");
 		Press(demo, "button1DIFT");
 		Press(demo, "buttonReal");
@@ -218,6 +258,15 @@ public class DemoTests : IDisposable
 		Press(demo, "buttonFBP");
 		Assert.Equal(256, f.nx);
 		Assert.True(Corr(f.imf, Shepp(256)) > 0.85, "parallel " + Corr(f.imf, Shepp(256)));
+		double[] image = f.imf;
+		Set(demo, "numericUpDownProjection", 200);              // 128 rows made, 200 asked: no step runs
+		foreach (string step in new[] { "buttonFBP", "buttonFanPara", "buttonCorrectProjection", "buttonFiltering", "buttonWBP" })
+			Press(demo, step);
+		Assert.Equal(image, f.imf);
+		Set(demo, "numericUpDownProjection", 128);
+		f.imf = new double[256 * 256];
+		Press(demo, "buttonFBP");                               // again, on the same projections
+		Assert.Equal(image, f.imf);
 
 		Ui.Click(demo, "toolStripResetImage");
 		Set(demo, "numericUpDownProjection", 128);

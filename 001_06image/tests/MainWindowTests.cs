@@ -105,7 +105,8 @@ public class MainWindowTests : IDisposable
 		Assert.Equal("127", form203.labelMax.Text);
 		Ui.Raise(f.pictureBoxDsp, "OnMouseMove", Ui.Mouse(100, 10));
 		Assert.NotNull(form203.pictureBoxProfileY.Image);
-		Ui.Raise(Ui.Get<ContextMenuStrip>(form203, "contextMenuStrip1"), "OnClick", EventArgs.Empty);
+		Clipboard.SetText("-");
+		Ui.Click(form203, "menuItemValueCopy");
 		string[] lines = Clipboard.GetText().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 		Assert.Equal(128, lines.Length);
 		Assert.Equal("5", lines[5]);
@@ -142,6 +143,8 @@ public class MainWindowTests : IDisposable
 		var status = Ui.Get<StatusStrip>(form205, "statusStrip1").Items;
 		Assert.Equal("(5,2)", status[0].Text);
 		Assert.Equal("Val : 205", status[1].Text);
+		Ui.Raise(form205.pictureBoxOriginalSize, "OnMouseMove", Ui.Mouse(5, 64));   // dragged out below the picture
+		Assert.Equal("(5,2)", status[0].Text);
 		Ui.Click(form205, "ToolStripMenuXPro");
 		Assert.Equal("263", Clipboard.GetText().Split('\n')[63]);
 		f.toolStripButtonOriginalSize.PerformClick();
