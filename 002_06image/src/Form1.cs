@@ -1500,8 +1500,9 @@ public class Form1 : System.Windows.Forms.Form
 			int s1 = (int)(gs1 + 0.0000001);
 			int s2 = (int)(gs2 + 0.0000001);
 			// Short is tested first, so a length that is a perfect cube under both readings loads
-			// as short. 67108864 bytes is 256x256x256 floats, the largest volume accepted.
-			if (gs1-s1<0.0000001 && length<=67108864){	// short
+			// as short. 33554432 bytes is 256x256x256 shorts and 67108864 bytes 256x256x256
+			// floats, the largest volumes accepted.
+			if (gs1-s1<0.0000001 && length<=33554432){	// short
 				if(imf != null)
 					imf = null;
 				imf = new float[s1*s1*s1];
@@ -1639,6 +1640,9 @@ public class Form1 : System.Windows.Forms.Form
 
 	// 画像の表示
 	public void display(){
+		// Nothing is shown until a volume is loaded.
+		if(imf == null)
+			return;
 		menuItemEReset.Enabled = true;
 		toolStripButtonReset.Enabled = true;
 		numericUpDownX.Value = sx;
@@ -1702,6 +1706,7 @@ public class Form1 : System.Windows.Forms.Form
 			p = Graphics.FromImage((Image)bmp1);
 			p.DrawLine(pn, sx2, 0, sx2, 256);
 			p.DrawLine(pn, 0, sy2, 256, sy2);
+			p.Dispose();
 		}
 		pictureBoxDspXY.Image = (Image)bmp1;
 		for(int i=0; i<256; i++){
@@ -1719,6 +1724,7 @@ public class Form1 : System.Windows.Forms.Form
 			p = Graphics.FromImage((Image)bmp2);
 			p.DrawLine(pn, sx2, 0, sx2, 256);
 			p.DrawLine(pn, 0, sz2, 256, sz2);
+			p.Dispose();
 		}
 		pictureBoxDspXZ.Image = (Image)bmp2;
 		for(int i=0; i<256; i++){
@@ -1737,8 +1743,10 @@ public class Form1 : System.Windows.Forms.Form
 			// The vertical guide is mirrored to match the flipped y axis of the sagittal slice.
 			p.DrawLine(pn, 255-sy2, 0, 255-sy2, 256);
 			p.DrawLine(pn, 0, sz2, 256, sz2);
+			p.Dispose();
 		}
 		pictureBoxDspYZ.Image = (Image)bmp3;
+		pn.Dispose();
 	}
 
 	// カラーのテーブル（R 値）
@@ -1894,6 +1902,10 @@ public class Form1 : System.Windows.Forms.Form
 		}
 		g.DrawLine(p, dx+15, dy+15, dx+25, dy+15);
 		g.DrawLine(p, dx+5, dy+5, dx+5, dy-5);
+		g.Dispose();
+		p.Dispose();
+		sdw.Dispose();
+		font.Dispose();
 		pictureBoxSystem.Image = (Image)bmp;
 	}
 
@@ -2045,19 +2057,28 @@ public class Form1 : System.Windows.Forms.Form
 	// コピー
 	private void menuItemEACopy_Click(object sender, System.EventArgs e)
 	{
+		if(pictureBoxDspXY.Image == null)
+			return;
 		Clipboard.SetDataObject(pictureBoxDspXY.Image);
 	}
 	private void menuItemECCopy_Click(object sender, System.EventArgs e)
 	{
+		if(pictureBoxDspXZ.Image == null)
+			return;
 		Clipboard.SetDataObject(pictureBoxDspXZ.Image);
 	}
 	private void menuItemESCopy_Click(object sender, System.EventArgs e)
 	{
+		if(pictureBoxDspYZ.Image == null)
+			return;
 		Clipboard.SetDataObject(pictureBoxDspYZ.Image);
 	}
 	// コピー（バー付き）
 	private void menuItemEABarcopy_Click(object sender, System.EventArgs e)
 	{
+		// Nothing is copied before a slice is shown.
+		if(pictureBoxDspXY.Image == null)
+			return;
 		// The 32-pixel bar on the left uses 255-i, so it runs from bright at the top to dark at
 		// the bottom, beside the 256-pixel slice.
 		Bitmap bmp = new Bitmap(256+32,256,PixelFormat.Format32bppArgb);
@@ -2079,6 +2100,8 @@ public class Form1 : System.Windows.Forms.Form
 	}
 	private void menuItemECBarCopy_Click(object sender, System.EventArgs e)
 	{
+		if(pictureBoxDspXZ.Image == null)
+			return;
 		Bitmap bmp = new Bitmap(256+32,256,PixelFormat.Format32bppArgb);
 		for(int i=0; i<256; i++){
 			for(int j=0; j<32; j++){
@@ -2097,6 +2120,8 @@ public class Form1 : System.Windows.Forms.Form
 	}
 	private void menuItemESBarCopy_Click(object sender, System.EventArgs e)
 	{
+		if(pictureBoxDspYZ.Image == null)
+			return;
 		Bitmap bmp = new Bitmap(256+32,256,PixelFormat.Format32bppArgb);
 		for(int i=0; i<256; i++){
 			for(int j=0; j<32; j++){
@@ -2393,13 +2418,14 @@ public class Form1 : System.Windows.Forms.Form
 	private void Form1_Click(object sender, System.EventArgs e){
 		if(!(textBoxMax.Visible || textBoxMin.Visible))
 			return;
-		// A value is applied only when the text starts with a digit, a comma or a minus sign;
-		// otherwise the previous value is kept.
-		if(Regex.Match(textBoxMax.Text,"^[0-9,-]").Success){
-			max = float.Parse(textBoxMax.Text);
+		// A value is applied only when the text starts with a digit, a comma or a minus sign and
+		// reads as a number; otherwise the previous value is kept.
+		float v;
+		if(Regex.Match(textBoxMax.Text,"^[0-9,-]").Success && float.TryParse(textBoxMax.Text, out v)){
+			max = v;
 		}
-		if(Regex.Match(textBoxMin.Text,"^[0-9,-]").Success){
-			min = float.Parse(textBoxMin.Text);
+		if(Regex.Match(textBoxMin.Text,"^[0-9,-]").Success && float.TryParse(textBoxMin.Text, out v)){
+			min = v;
 		}
 		mid = (max+min)/2;
 		if(menuItemVProfileX.Checked){
@@ -2423,11 +2449,12 @@ public class Form1 : System.Windows.Forms.Form
 	// テキストボックス入力完了
 	private void textBoxMax_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e){
 		if(e.KeyChar == (char)Keys.Enter) {
-			if(Regex.Match(textBoxMax.Text,"^[0-9,-]").Success){
-				max = float.Parse(textBoxMax.Text);
+			float v;
+			if(Regex.Match(textBoxMax.Text,"^[0-9,-]").Success && float.TryParse(textBoxMax.Text, out v)){
+				max = v;
 			}
-			if(Regex.Match(textBoxMin.Text,"^[0-9,-]").Success){
-				min = float.Parse(textBoxMin.Text);
+			if(Regex.Match(textBoxMin.Text,"^[0-9,-]").Success && float.TryParse(textBoxMin.Text, out v)){
+				min = v;
 			}
 			mid = (max+min)/2;
 			if(menuItemVProfileX.Checked){
@@ -2455,6 +2482,9 @@ public class Form1 : System.Windows.Forms.Form
 		// Nothing is read from the volume unless a volume is loaded, which the bird's-eye item's
 		// enabled state indicates.
 		if(!pdraw || !menuItemVBev.Enabled)
+			return;
+		// A drag that leaves the view keeps sending moves; only points on the view are read.
+		if(e.X < 0 || e.Y < 0 || e.X > 255 || e.Y > 255)
 			return;
 		// Converts the 256-pixel display position to volume units. For n=64, e.X=200 gives 50.
 		int x = e.X*imgsize/256;
@@ -2484,6 +2514,8 @@ public class Form1 : System.Windows.Forms.Form
 	{
 		if(!pdraw || !menuItemVBev.Enabled)
 			return;
+		if(e.X < 0 || e.Y < 0 || e.X > 255 || e.Y > 255)
+			return;
 		int x = e.X*imgsize/256;
 		int y = sy; // xy と 2nd div と カウント順逆から本来の値に
 		int z = e.Y*imgsize/256;
@@ -2509,6 +2541,8 @@ public class Form1 : System.Windows.Forms.Form
 	private void pictureBoxDspYZ_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 	{
 		if(!pdraw || !menuItemVBev.Enabled)
+			return;
+		if(e.X < 0 || e.Y < 0 || e.X > 255 || e.Y > 255)
 			return;
 		int x = sx; // xy と 2nd div と カウント順逆から本来の値に
 		// Mirrors the position to undo the flipped y axis of the sagittal slice. For n=64, e.X=0
@@ -2536,17 +2570,17 @@ public class Form1 : System.Windows.Forms.Form
 	}
 
 	private void pictureBoxDspXY_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e){
-		if(e.Button == System.Windows.Forms.MouseButtons.Left){
+		if(e.Button == System.Windows.Forms.MouseButtons.Left && menuItemVBev.Enabled){
 			sx = e.X*imgsize/256;
 			sy = e.Y*imgsize/256;
 			// The slices are resampled before redrawing because moving the cursor changes which
-			// planes are shown.
+			// planes are shown. The bird's-eye item is enabled only while a volume is loaded.
 			interpolation();
 			display();
 		}
 	}
 	private void pictureBoxDspXZ_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e){
-		if(e.Button == System.Windows.Forms.MouseButtons.Left){
+		if(e.Button == System.Windows.Forms.MouseButtons.Left && menuItemVBev.Enabled){
 			sx = e.X*imgsize/256;
 			sz = e.Y*imgsize/256;
 			interpolation();
@@ -2554,7 +2588,7 @@ public class Form1 : System.Windows.Forms.Form
 		}
 	}
 	private void pictureBoxDspYZ_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e){
-		if(e.Button == System.Windows.Forms.MouseButtons.Left){
+		if(e.Button == System.Windows.Forms.MouseButtons.Left && menuItemVBev.Enabled){
 			sy = (255-e.X)*imgsize/256;
 			sz = e.Y*imgsize/256;
 			interpolation();

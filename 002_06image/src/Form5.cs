@@ -180,6 +180,8 @@ namespace _06image
 		/// </summary>
 		private void Bev( float[] img, float min, float max )
 		{	// 鳥瞰図
+			// A flat window has no height scale, so the last plot stays.
+			if( max == min ) return;
 			Text = form1.labelFname.Text + " - 鳥瞰図";
 			float med = (max + min)/ 2;
 			String maxStr = max.ToString();
@@ -238,6 +240,9 @@ namespace _06image
 			g.DrawString( form1.labelFname.Text, font, sb, 210 - g.MeasureString( form1.labelFname.Text, font, 300 ).Width / 2, 255 );
 
 			g.Dispose();
+			myPen.Dispose();
+			sb.Dispose();
+			font.Dispose();
 			pictureBoxBev.Invalidate();
 		}
 

@@ -41,6 +41,8 @@ namespace _06image
 		/// </summary>
 		private void pictureBoxOriginalSize_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{	// マウス移動
+			// A drag that leaves the picture keeps sending moves; only points on the image are read.
+			if( e.X < 0 || e.Y < 0 || e.X >= form1.imgsize || e.Y >= form1.imgsize ) return;
 			px = e.X;	py = e.Y;
 			toolStripStatusPoint.Text = "(" + px + "," + py + ")";
 			// Index is row py times the row length plus column px, e.g. (10,3) with imgsize 256
@@ -123,7 +125,7 @@ namespace _06image
             this.ToolStripMenuYPro});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(229, 70);
-			this.contextMenuStrip1.Click += new System.EventHandler(this.contextMenuStrip1_Click);
+			this.toolStripMenuCopy.Click += new System.EventHandler(this.contextMenuStrip1_Click);
 			// 
 			// toolStripMenuCopy
 			// 

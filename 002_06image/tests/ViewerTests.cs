@@ -214,6 +214,8 @@ public class ViewerTests : IDisposable
 		var form2 = Ui.Get<Form2>(f, "form2");
 		Assert.Equal("20", form2.textBoxY.Text);
 		Assert.Equal(V(10, 20, 32).ToString(), form2.textBoxV.Text);
+		Ui.Raise(f.pictureBoxDspXY, "OnMouseMove", Ui.Mouse(-8, 80));   // dragged out of the view
+		Assert.Equal("(10,20,32)", Status(0));
 		form2.Close();
 		Assert.False(f.menuItemVPoint.Checked);
 		Ui.Raise(f.pictureBoxDspXY, "OnMouseEnter", EventArgs.Empty);
@@ -232,6 +234,8 @@ public class ViewerTests : IDisposable
 		Ui.Raise(f.pictureBoxDspXZ, "OnMouseMove", Ui.Mouse(40, 80));
 		Assert.NotNull(form3.pictureBoxProfileX.Image);
 		Assert.NotNull(form4.pictureBoxProfileY.Image);
+		foreach (var box in new[] { f.pictureBoxDspXY, f.pictureBoxDspXZ, f.pictureBoxDspYZ })
+			Ui.Raise(box, "OnMouseMove", Ui.Mouse(40, 300));          // dragged out below the view
 		SetWindow("900", "0");
 		Assert.Equal("450", form3.labelMid.Text);
 		f.toolStripButtonProfileX.PerformClick();
@@ -275,8 +279,47 @@ public class ViewerTests : IDisposable
 		var form5 = Ui.Get<Form5>(f, "form5");
 		Assert.NotNull(form5.pictureBoxBev.Image);
 		Assert.Equal("--port - 鳥瞰図", form5.Text);
+		Image plot = form5.pictureBoxBev.Image;
+		SetWindow("600", "600");
+		Ui.Click(form5, "toolStripButtonReload");                     // a flat window keeps the last plot
+		Assert.Same(plot, form5.pictureBoxBev.Image);
 		form5.Close();
 		Assert.False(f.toolStripButtonBev.Checked);
+	}
+
+	[Fact]
+	public void OriginalSizeShowsSliceZeroReadsValuesAndCopiesRows()
+	{
+		f.menuItemVOriginalSize.PerformClick();
+		var form9 = Ui.Get<Form9>(f, "form9");
+		Assert.Equal(new Size(64, 64), form9.pictureBoxOriginalSize.Size);
+		Ui.Raise(form9.pictureBoxOriginalSize, "OnMouseMove", Ui.Mouse(5, 2));
+		Ui.Raise(form9.pictureBoxOriginalSize, "OnMouseMove", Ui.Mouse(5, 64));   // dragged out below
+		var status = Ui.Get<StatusStrip>(form9, "statusStrip1").Items;
+		Assert.Equal("(5,2)", status[0].Text);
+		Assert.Equal("Val : " + V(5, 2, 0), status[1].Text);
+		Ui.Click(form9, "ToolStripMenuXPro");
+		// The menu's own click, which Windows raises for every item, copies no image over the row.
+		Ui.Raise(Ui.Get<ContextMenuStrip>(form9, "contextMenuStrip1"), "OnClick", EventArgs.Empty);
+		Assert.Equal(V(63, 2, 0).ToString(), Clipboard.GetText().Split('\n')[63]);
+		f.toolStripButtonOriginalSize.PerformClick();
+		Assert.True(form9.IsDisposed);
+	}
+
+	[Fact]
+	public void ClicksWindowAndCopiesDoNothingBeforeAVolumeIsShown()
+	{
+		// The state before the first open: no volume, no slice pictures, the volume items off.
+		f.imf = null;
+		f.imgsize = 0;
+		f.menuItemVBev.Enabled = false;
+		f.pictureBoxDspXY.Image = f.pictureBoxDspXZ.Image = f.pictureBoxDspYZ.Image = null;
+		Ui.Raise(f.pictureBoxDspXZ, "OnMouseDown", Ui.Mouse(128, 64));
+		SetWindow("200", "100");
+		Assert.Equal("200", Ui.Get<Label>(f, "labelMax").Text);
+		foreach (var copy in new[] { "toolStripSplitButtonCopy", "ToolStripMenuItemSCopy", "toolStripSplitButtonBarCopy", "ToolStripMenuItemCBarCopy" })
+			Ui.Click(f, copy);
+		Assert.Null(f.pictureBoxDspXY.Image);
 	}
 
 	[Fact]
