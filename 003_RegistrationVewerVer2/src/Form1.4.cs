@@ -49,8 +49,7 @@ namespace Registration_Vewer_Ver._2
                 psum[j] = sum;
             }
 
-            // Runs until the spread of scores drops below ftol; the only other exit ends the whole
-            // process at MAX_LOOP.
+            // Runs until the spread of scores drops below ftol or MAX_LOOP evaluations are spent.
             for (; ; )
             {
                 ilo = 0;
@@ -148,8 +147,8 @@ namespace Registration_Vewer_Ver._2
                 pic_ZX.Update();
 
                 // Before stopping, moves the best vertex into slot 0 so callers can read the
-                // result from p[0] and y[0].
-                if (rtol < ftol)
+                // result from p[0] and y[0]. At MAX_LOOP evaluations the best point found is returned.
+                if (rtol < ftol || nfunk >= MAX_LOOP)
                 {
 
                     swap(ref y[0], ref y[ilo]);
@@ -159,8 +158,6 @@ namespace Registration_Vewer_Ver._2
                     }
                     break;
                 }
-                // Reaching the evaluation limit terminates the application instead of returning.
-                if (nfunk >= MAX_LOOP) Environment.Exit(1);
                 // Counted as two evaluations up front; the plain-reflection branch at the end
                 // takes one back.
                 nfunk += 2;
@@ -326,7 +323,7 @@ namespace Registration_Vewer_Ver._2
                 // on screen the fused image may lag by one step.
                 s_fusion2(sender, e);
 
-                if (rtol < ftol)
+                if (rtol < ftol || nfunk >= MAX_LOOP)
                 {
                     swap(ref y[0], ref y[ilo]);
                     for (i = 0; i < ndim; i++)
@@ -335,8 +332,6 @@ namespace Registration_Vewer_Ver._2
                     }
                     break;
                 }
-                // Reaching the evaluation limit ends the application.
-                if (nfunk >= MAX_LOOP) Environment.Exit(1);
                 nfunk += 2;
                 ytry = amotry(p, y, psum, ndim, funk, ihi, -1.0);
                 if (ytry <= y[ilo])
@@ -546,9 +541,8 @@ namespace Registration_Vewer_Ver._2
         {
             int i, j, k;
             float max, min;
-            // The starting extremes come from img[0], which may lie outside the region, so they
-            // can widen the range beyond the region's own values.
-            max = min = img[0];
+            // The starting extremes come from the region's first voxel.
+            max = min = img[(int)(startY * mt) * Nx + (int)(startX * mt)];
             for (j = (int)(startX * mt); j < (int)((endX + startX) * mt); j++)
             {
                 for (i = (int)(startY * mt); i < (int)((endY + startY) * mt); i++)
@@ -585,7 +579,7 @@ namespace Registration_Vewer_Ver._2
         {
             int i, j, k;
             float max, min;
-            max = min = img[0];
+            max = min = img[(int)(startY * mt) * Nx + (int)(startX * mt)];
             for (j = (int)(startX * mt); j < (int)((endX + startX) * mt); j++)
             {
                 for (i = (int)(startY * mt); i < (int)((endY + startY) * mt); i++)
@@ -1135,7 +1129,7 @@ namespace Registration_Vewer_Ver._2
         {
             int i, j;
             float max, min;
-            max = min = img[0];
+            max = min = img[(int)(startY * mt) * Nx + (int)(startX * mt)];
             for (j = (int)(startX * mt); j < (int)((endX + startX) * mt); j++)
             {
                 for (i = (int)(startY * mt); i < (int)((endY + startY) * mt); i++)
@@ -1174,7 +1168,7 @@ namespace Registration_Vewer_Ver._2
         {
             int i, j;
             float max, min;
-            max = min = img[0];
+            max = min = img[(int)(startY * mt) * Nx + (int)(startX * mt)];
             for (j = (int)(startX * mt); j < (int)((endX + startX) * mt); j++)
             {
                 for (i = (int)(startY * mt); i < (int)((endY + startY) * mt); i++)

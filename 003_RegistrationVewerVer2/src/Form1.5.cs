@@ -273,13 +273,15 @@ namespace Registration_Vewer_Ver._2
 
         private void menuItem7_Click(object sender, System.EventArgs e)
         {
-            // Copies the slice image currently shown, not the volume data. If the picture box has
-            // no image yet, the clipboard gets whatever SetDataObject does with null.
+            // Copies the slice image currently shown, not the volume data. Nothing is copied while
+            // the picture box has no image yet.
+            if (pic_ZY.Image == null) return;
             Clipboard.SetDataObject(pic_ZY.Image);
         }
 
         private void menuItem8_Click(object sender, System.EventArgs e)
         {
+            if (pic_ZX.Image == null) return;
             Clipboard.SetDataObject(pic_ZX.Image);
         }
 
@@ -295,16 +297,19 @@ namespace Registration_Vewer_Ver._2
 
         private void menuItem11_Click(object sender, System.EventArgs e)
         {
+            if (pic1_ZY.Image == null) return;
             Clipboard.SetDataObject(pic1_ZY.Image);
         }
 
         private void menuItem10_Click(object sender, System.EventArgs e)
         {
+            if (pic1_XY.Image == null) return;
             Clipboard.SetDataObject(pic1_XY.Image);
         }
 
         private void menuItem12_Click(object sender, System.EventArgs e)
         {
+            if (pic1_ZX.Image == null) return;
             Clipboard.SetDataObject(pic1_ZX.Image);
         }
 
@@ -320,8 +325,8 @@ namespace Registration_Vewer_Ver._2
 
         /// <summary>
         /// Accepts only digits, backspace, and a single leading minus sign. KeyPress runs before
-        /// the character is inserted, so the Text read below still holds the value from before this
-        /// key.
+        /// the character is inserted, so the limit is read and applied when Enter ends the number;
+        /// an empty box or a lone minus sign changes nothing.
         /// </summary>
         private void txtMax2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
@@ -341,13 +346,15 @@ namespace Registration_Vewer_Ver._2
 
             // radioshort selects which set of limits is updated: the short-volume limit or the
             // float-volume limit.
+            int limit;
+            if (e.KeyChar != '\r' || !int.TryParse(txtMax2.Text, out limit)) return;
             if (radioshort.Checked)
             {
-                max2 = Convert.ToInt32(txtMax2.Text);
+                max2 = limit;
             }
             else
             {
-                fmax2 = Convert.ToInt32(txtMax2.Text);
+                fmax2 = limit;
             }
 
             // In registration mode the fused view is redrawn; otherwise only the PET view is
@@ -380,13 +387,15 @@ namespace Registration_Vewer_Ver._2
                 e.Handled = true;
             }
 
+            int limit;
+            if (e.KeyChar != '\r' || !int.TryParse(txtMin2.Text, out limit)) return;
             if (radioshort.Checked)
             {
-                min2 = Convert.ToInt32(txtMin2.Text);
+                min2 = limit;
             }
             else
             {
-                fmin2 = Convert.ToInt32(txtMin2.Text);
+                fmin2 = limit;
             }
 
             if (radioRegist.Checked)
@@ -418,13 +427,15 @@ namespace Registration_Vewer_Ver._2
                 e.Handled = true;
             }
 
+            int limit;
+            if (e.KeyChar != '\r' || !int.TryParse(txtMax.Text, out limit)) return;
             if (radioshort.Checked)
             {
-                max = Convert.ToInt32(txtMax.Text);
+                max = limit;
             }
             else
             {
-                fmax = Convert.ToInt32(txtMax.Text);
+                fmax = limit;
             }
 
             if (radioRegist.Checked)
@@ -455,13 +466,15 @@ namespace Registration_Vewer_Ver._2
                 e.Handled = true;
             }
 
+            int limit;
+            if (e.KeyChar != '\r' || !int.TryParse(txtMin.Text, out limit)) return;
             if (radioshort.Checked)
             {
-                min = Convert.ToInt32(txtMin.Text);
+                min = limit;
             }
             else
             {
-                fmin = Convert.ToInt32(txtMin.Text);
+                fmin = limit;
             }
 
             if (radioRegist.Checked)
@@ -887,7 +900,7 @@ namespace Registration_Vewer_Ver._2
 
         /// <summary>
         /// Each mouse move applies the offset from the drag start point to the volume as it now
-        /// stands. Moves therefore build on each other instead of replacing the previous offset.
+        /// stands, and the start point then follows, so the volume moves as far as the mouse.
         /// </summary>
         private void pic_XY_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
@@ -981,6 +994,10 @@ namespace Registration_Vewer_Ver._2
                     }
 
                 }
+                // The start point moves on by the pixels just applied, so each move adds only its own
+                // step to the volume.
+                mstartX1 += Nx == 128 ? mendX1 * 2 : Nx == 256 ? mendX1 : mendX1 / 2;
+                mstartY1 += Nx == 128 ? mendY1 * 2 : Nx == 256 ? mendY1 : mendY1 / 2;
             }
         }
 
@@ -1111,6 +1128,8 @@ namespace Registration_Vewer_Ver._2
                     }
 
                 }
+                mstartX2 += Nx == 128 ? mendX2 * 2 : Nx == 256 ? mendX2 : mendX2 / 2;
+                mstartY2 += Nx == 128 ? mendY2 * 2 : Nx == 256 ? mendY2 : mendY2 / 2;
             }
         }
 

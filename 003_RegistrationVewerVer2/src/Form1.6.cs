@@ -139,6 +139,8 @@ namespace Registration_Vewer_Ver._2
                         pic_ZX.Update();
                     }
                 }
+                mstartX3 += Nx == 128 ? mendX3 * 2 : Nx == 256 ? mendX3 : mendX3 / 2;
+                mstartY3 += Nx == 128 ? mendY3 * 2 : Nx == 256 ? mendY3 : mendY3 / 2;
             }
         }
 
@@ -630,7 +632,8 @@ namespace Registration_Vewer_Ver._2
 
         /// <summary>
         /// Opens the overview window, owned by this form, and fills its picture boxes with overlaid
-        /// slices of both volumes. Each of the 30 pairs of buffers holds one Nx * Ny slice.
+        /// slices of both volumes. Each of the 30 pairs of buffers holds one slice: Nx by Ny, or Ny
+        /// or Nx by Nz.
         /// </summary>
         private void button5_Click(object sender, EventArgs e)
         {
@@ -661,47 +664,47 @@ namespace Registration_Vewer_Ver._2
                 float[] img10 = new float[Nx * Ny];
                 float[] img_10 = new float[Nx*Ny];
                 //radio seg
-                float[] img11 = new float[Nx * Ny];
-                float[] img_11 = new float[Nx * Ny];
-                float[] img12 = new float[Nx * Ny];
-                float[] img_12 = new float[Nx * Ny];
-                float[] img13 = new float[Nx * Ny];
-                float[] img_13 = new float[Nx * Ny];
-                float[] img14 = new float[Nx * Ny];
-                float[] img_14 = new float[Nx * Ny];
-                float[] img15 = new float[Nx * Ny];
-                float[] img_15 = new float[Nx * Ny];
-                float[] img16 = new float[Nx * Ny];
-                float[] img_16 = new float[Nx * Ny];
-                float[] img17 = new float[Nx * Ny];
-                float[] img_17 = new float[Nx * Ny];
-                float[] img18 = new float[Nx * Ny];
-                float[] img_18 = new float[Nx * Ny];
-                float[] img19 = new float[Nx * Ny];
-                float[] img_19 = new float[Nx * Ny];
-                float[] img20 = new float[Nx * Ny];
-                float[] img_20 = new float[Nx * Ny];
+                float[] img11 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_11 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img12 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_12 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img13 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_13 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img14 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_14 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img15 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_15 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img16 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_16 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img17 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_17 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img18 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_18 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img19 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_19 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img20 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_20 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
             //radio co
-                float[] img21 = new float[Nx * Ny];
-                float[] img_21 = new float[Nx * Ny];
-                float[] img22 = new float[Nx * Ny];
-                float[] img_22 = new float[Nx * Ny];
-                float[] img23 = new float[Nx * Ny];
-                float[] img_23 = new float[Nx * Ny];
-                float[] img24 = new float[Nx * Ny];
-                float[] img_24 = new float[Nx * Ny];
-                float[] img25 = new float[Nx * Ny];
-                float[] img_25 = new float[Nx * Ny];
-                float[] img26 = new float[Nx * Ny];
-                float[] img_26 = new float[Nx * Ny];
-                float[] img27 = new float[Nx * Ny];
-                float[] img_27 = new float[Nx * Ny];
-                float[] img28 = new float[Nx * Ny];
-                float[] img_28 = new float[Nx * Ny];
-                float[] img29 = new float[Nx * Ny];
-                float[] img_29 = new float[Nx * Ny];
-                float[] img30 = new float[Nx * Ny];
-                float[] img_30 = new float[Nx * Ny];
+                float[] img21 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_21 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img22 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_22 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img23 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_23 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img24 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_24 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img25 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_25 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img26 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_26 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img27 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_27 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img28 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_28 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img29 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_29 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img30 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
+                float[] img_30 = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
 
                 foreach (Form frm in this.OwnedForms)
                 {
@@ -796,9 +799,8 @@ namespace Registration_Vewer_Ver._2
                                 img20[y * Ny + yy] = fIMG3[y * Nx * Ny + yy * Nx + (Nx * 9 / 10)];
                                 img_20[y * Ny + yy] = fIMG4[y * Nx * Ny + yy * Nx + (Nx * 9 / 10)];
                             }
-                            // These planes are Ny by Nz in memory but are passed to the display as
-                            // Nx by Ny. That only matches when the volume is cubic.
-                            f2f_display(img11, img_11, Nx, Ny, form2.pic_sg1); f2f_display(img12, img_12, Nx, Ny, form2.pic_sg2); f2f_display(img13, img_13, Nx, Ny, form2.pic_sg3); f2f_display(img14, img_14, Nx, Ny, form2.pic_sg4); f2f_display(img15, img_15, Nx, Ny, form2.pic_sg5); f2f_display(img16, img_16, Nx, Ny, form2.pic_sg6); f2f_display(img17, img_17, Nx, Ny, form2.pic_sg7); f2f_display(img18, img_18, Nx, Ny, form2.pic_sg8); f2f_display(img19, img_19, Nx, Ny, form2.pic_sg9); f2f_display(img20, img_20, Nx, Ny, form2.pic_sg10);
+                            // These planes are Ny wide and Nz high, as in the short branch.
+                            f2f_display(img11, img_11, Ny, Nz, form2.pic_sg1); f2f_display(img12, img_12, Ny, Nz, form2.pic_sg2); f2f_display(img13, img_13, Ny, Nz, form2.pic_sg3); f2f_display(img14, img_14, Ny, Nz, form2.pic_sg4); f2f_display(img15, img_15, Ny, Nz, form2.pic_sg5); f2f_display(img16, img_16, Ny, Nz, form2.pic_sg6); f2f_display(img17, img_17, Ny, Nz, form2.pic_sg7); f2f_display(img18, img_18, Ny, Nz, form2.pic_sg8); f2f_display(img19, img_19, Ny, Nz, form2.pic_sg9); f2f_display(img20, img_20, Ny, Nz, form2.pic_sg10);
 
                         //radio co
                         for (z = 0; z < Nz; z++)
@@ -827,8 +829,8 @@ namespace Registration_Vewer_Ver._2
                                 img30[z * Nx + zz] = fIMG3[z * Nx * Ny + (Ny * 9 / 10) * Nx + zz];
                                 img_30[z * Nx + zz] = fIMG4[z * Nx * Ny + (Ny * 9 / 10) * Nx + zz];
                             }
-                            // These planes are Nx by Nz in memory but are passed as Nx by Ny.
-                            f2f_display(img21, img_21, Nx, Ny, form2.pic_co1); f2f_display(img22, img_22, Nx, Ny, form2.pic_co2); f2f_display(img23, img_23, Nx, Ny, form2.pic_co3); f2f_display(img24, img_24, Nx, Ny, form2.pic_co4); f2f_display(img25, img_25, Nx, Ny, form2.pic_co5); f2f_display(img26, img_26, Nx, Ny, form2.pic_co6); f2f_display(img27, img_27, Nx, Ny, form2.pic_co7); f2f_display(img28, img_28, Nx, Ny, form2.pic_co8); f2f_display(img29, img_29, Nx, Ny, form2.pic_co9); f2f_display(img30, img_30, Nx, Ny, form2.pic_co10);
+                            // These planes are Nx wide and Nz high.
+                            f2f_display(img21, img_21, Nx, Nz, form2.pic_co1); f2f_display(img22, img_22, Nx, Nz, form2.pic_co2); f2f_display(img23, img_23, Nx, Nz, form2.pic_co3); f2f_display(img24, img_24, Nx, Nz, form2.pic_co4); f2f_display(img25, img_25, Nx, Nz, form2.pic_co5); f2f_display(img26, img_26, Nx, Nz, form2.pic_co6); f2f_display(img27, img_27, Nx, Nz, form2.pic_co7); f2f_display(img28, img_28, Nx, Nz, form2.pic_co8); f2f_display(img29, img_29, Nx, Nz, form2.pic_co9); f2f_display(img30, img_30, Nx, Nz, form2.pic_co10);
                     }
                 }
             }

@@ -47,7 +47,8 @@ namespace Registration_Vewer_Ver._2
 					Bn = (int)bn.Value;
 				}
 				// The buffers below are allocated only while null, so every later load reuses
-				// arrays sized for the first dimensions.
+				// arrays sized for the first dimensions. The side planes hold Nz rows, and display
+				// reads at least as many rows as they are wide.
 				if (hist == null)
 				{
 					// Histogram of Bn by Bn bins. With the default Bn of 128 it holds 16384
@@ -64,11 +65,11 @@ namespace Registration_Vewer_Ver._2
 					}
 					if (IMG_zy == null)
 					{
-						IMG_zy = new short[Nx * Ny];
+						IMG_zy = new short[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
 					}
 					if (IMG_zx == null)
 					{
-						IMG_zx = new short[Nx * Ny];
+						IMG_zx = new short[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
 					}
 					if (IMG3 == null)
 					{
@@ -142,11 +143,11 @@ namespace Registration_Vewer_Ver._2
 					}
 					if (fIMG_zy == null)
 					{
-						fIMG_zy = new float[Nx * Ny];
+						fIMG_zy = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
 					}
 					if (fIMG_zx == null)
 					{
-						fIMG_zx = new float[Nx * Ny];
+						fIMG_zx = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
 					}
 					if (fIMG3 == null)
 					{
@@ -226,6 +227,7 @@ namespace Registration_Vewer_Ver._2
 		/// </summary>
 		private void menuItem5_Click(object sender, System.EventArgs e)
 		{
+			if (pic_XY.Image == null) return;
 			Clipboard.SetDataObject(pic_XY.Image);
 		}
 
@@ -455,7 +457,7 @@ namespace Registration_Vewer_Ver._2
 					{
 						value = 0;
 					}
-					if (value > 250)
+					if (value > 255)
 					{
 						value = 255;
 					}
@@ -814,6 +816,7 @@ namespace Registration_Vewer_Ver._2
 
 		private void menuItem6_Click(object sender, System.EventArgs e)
 		{
+			if (pic_XY.Image == null) return;
 			Clipboard.SetDataObject(pic_XY.Image);
 		}
 
@@ -918,11 +921,11 @@ namespace Registration_Vewer_Ver._2
 					}
 					if (IMG2_zy == null)
 					{
-						IMG2_zy = new short[Nx * Ny];
+						IMG2_zy = new short[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
 					}
 					if (IMG2_zx == null)
 					{
-						IMG2_zx = new short[Nx * Ny];
+						IMG2_zx = new short[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
 					}
 					if (IMG4 == null)
 					{
@@ -988,11 +991,11 @@ namespace Registration_Vewer_Ver._2
 					}
 					if (fIMG2_zy == null)
 					{
-						fIMG2_zy = new float[Nx * Ny];
+						fIMG2_zy = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
 					}
 					if (fIMG2_zx == null)
 					{
-						fIMG2_zx = new float[Nx * Ny];
+						fIMG2_zx = new float[Math.Max(Nx, Nz) * Math.Max(Ny, Nz)];
 					}
 					if (fIMG4 == null)
 					{

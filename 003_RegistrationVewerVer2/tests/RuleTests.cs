@@ -55,6 +55,15 @@ public class RuleTests
 			Assert.Equal(-2, p[0][1], 2);
 			Assert.Equal(0.5, p[0][2], 2);
 			Assert.Equal(0, y[0], 4);
+
+			// A search that does not converge returns its best vertex after MAX_LOOP evaluations.
+			p[1][0] = p[2][1] = p[3][2] = 3;
+			for (int i = 0; i < 4; i++) y[i] = Bowl(p[i]);
+			Form1.MAX_LOOP = 20;
+			try { n = (int)Ui.Call(v.F, "s_simp", p, y, 3, 0.0, funk, v.F, EventArgs.Empty); }
+			finally { Form1.MAX_LOOP = 1000; }
+			Assert.InRange(n, 20, 30);
+			for (int i = 1; i < 4; i++) Assert.True(y[0] <= y[i]);
 		}
 	}
 

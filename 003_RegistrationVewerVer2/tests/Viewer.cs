@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Registration_Vewer_Ver._2;
 
@@ -36,6 +37,14 @@ class Viewer : IDisposable
 	}
 
 	public void Dispose() { F.Dispose(); }
+
+	// The sizes and buffers that Form1 keeps in static fields, as a new start of the program has them.
+	public static void Fresh()
+	{
+		foreach (var field in typeof(Form1).GetFields(BindingFlags.Public | BindingFlags.Static))
+			if (field.FieldType.IsArray) field.SetValue(null, null);
+		Form1.Nx = Form1.Ny = Form1.Nz = Form1.Bn = 0;
+	}
 
 	public T Get<T>(string name) { return Ui.Get<T>(F, name); }
 	public string Text(string box) { return Get<TextBox>(box).Text; }

@@ -44,6 +44,20 @@ public class ViewerTests
 			Ui.Raise(box, "OnKeyPress", new KeyPressEventArgs('\r'));
 			Assert.Equal(500f, Form1.fmax);
 			Assert.Equal(Color.White.ToArgb(), v.Pixel("pic1_XY", 120, 140).ToArgb());
+			box.Text = "600";
+			Ui.Raise(box, "OnKeyPress", new KeyPressEventArgs('7'));    // a number being typed is not read yet
+			Assert.Equal(500f, Form1.fmax);
+			// An emptied box, or one holding only a minus sign, changes nothing.
+			foreach (var name in new[] { "txtMax", "txtMin", "txtMax2", "txtMin2" })
+			{
+				box = v.Get<TextBox>(name);
+				box.Text = "";
+				Ui.Raise(box, "OnKeyPress", new KeyPressEventArgs('5'));
+				box.Text = "-";
+				Ui.Raise(box, "OnKeyPress", new KeyPressEventArgs('\r'));
+			}
+			Assert.Equal(500f, Form1.fmax);
+			Assert.Equal(0f, Form1.fmin);
 		}
 	}
 
@@ -116,7 +130,8 @@ public class ViewerTests
 			Assert.False(zy.Checked || v.Get<CheckBox>("checkmanual_zx").Checked);
 			var pic = v.Get<PictureBox>("pic_XY");
 			Ui.Raise(pic, "OnMouseDown", Ui.Mouse(100, 100));
-			Ui.Raise(pic, "OnMouseMove", Ui.Mouse(110, 100));        // 10 pixels are 5 voxels
+			foreach (int x in new[] { 104, 108, 110 })
+				Ui.Raise(pic, "OnMouseMove", Ui.Mouse(x, 100));      // 10 pixels are 5 voxels
 			Assert.Equal(800, Form1.IMG4[Index(50, 40, 9)]);
 			Assert.Equal(0, Form1.IMG4[Index(41, 40, 9)]);
 		}
@@ -205,6 +220,32 @@ public class ViewerTests
 			Assert.Equal(256, overview.pic_ax1.Image.Width);
 			Assert.Null(overview.pic_ax2.Image);
 		}
+	}
+
+	[Fact]
+	public void VolumesWithMoreSlicesThanRowsOpenWithTheirSideViewsAndOverview()
+	{
+		const int nz = 160;
+		foreach (bool asFloat in new[] { true, false })
+		{
+			Viewer.Fresh();
+			using (var v = new Viewer(asFloat))
+			{
+				v.Get<NumericUpDown>("nz").Value = nz;
+				foreach (string file in new[] { "tall1.img", "tall2.img" })
+				{
+					using (var w = new System.IO.BinaryWriter(System.IO.File.Create(file)))
+						for (int i = 0; i < 128 * 128 * nz; i++)
+							if (asFloat) w.Write((float)(i / (128 * 128))); else w.Write((short)(i / (128 * 128)));
+					v.Open(file == "tall1.img" ? "menuItem2" : "menuItem9", System.IO.Path.GetFullPath(file));
+				}
+				Assert.Equal(nz - 1, asFloat ? Form1.fIMG_zy[(nz - 1) * 128 + 5] : Form1.IMG_zy[(nz - 1) * 128 + 5]);
+				Assert.Equal(nz - 1, asFloat ? Form1.fIMG2_zx[(nz - 1) * 128 + 5] : Form1.IMG2_zx[(nz - 1) * 128 + 5]);
+				v.Press("button5");
+				Assert.NotNull(v.F.OwnedForms.OfType<Form2>().Single().pic_co1.Image);
+			}
+		}
+		Viewer.Fresh();
 	}
 
 	[Fact]
