@@ -217,7 +217,7 @@ namespace _06image
 
 		/// <summary>
 		/// Each numeric or radio handler copies its control into the field the algorithms read, so
-		/// the new value takes effect on the next button press.
+		/// the new value takes effect on the next button press; a new projection count, on 作成.
 		/// </summary>
 		private void numericUpDownProjection_ValueChanged(object sender, System.EventArgs e)
 		{
