@@ -85,7 +85,7 @@ namespace _06image {
             this.menuItemImageCopy});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(164, 70);
-            this.menuItemValueCopy.Click += new System.EventHandler(this.contextMenuStrip1_Click);
+            this.menuItemValueCopy.Click += new System.EventHandler(this.menuItemValueCopy_Click);
             // 
             // menuItemValueCopy
             // 
@@ -150,7 +150,7 @@ namespace _06image {
 			this.pictureBoxProfileY.Invalidate();               // picture BoxをRe-Drawさせる
 		}
 
-        private void contextMenuStrip1_Click(object sender, System.EventArgs e) {
+        private void menuItemValueCopy_Click(object sender, System.EventArgs e) {
             string yp = "";
             for (int y = 0; y < form1.ny; y++) {
                 // Every row of the column is copied, one value per CRLF-terminated line,

@@ -415,7 +415,7 @@ namespace _06image {
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.Name = "Form307resamp";
 			this.Text = "リサンプリング";
-			this.Shown += new System.EventHandler(this.Form15_Shown);
+			this.Shown += new System.EventHandler(this.Form307resamp_Shown);
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownPixel)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownImageSize)).EndInit();
 			this.groupBox1.ResumeLayout(false);
@@ -441,7 +441,7 @@ namespace _06image {
 		}
 		
 		//******************************************************************
-		private void Form15_Shown(object sender, System.EventArgs e) {
+		private void Form307resamp_Shown(object sender, System.EventArgs e) {
 			form1.Text = "デモ - [リサンプリング]";
 			// If the main form holds no image yet, the Shepp phantom is loaded instead.
 			if (form1.imf == null) {

@@ -58,7 +58,7 @@ namespace _06image
 		/// <summary>
 		/// With no image loaded yet, the Shepp phantom is generated so the arrays are never null.
 		/// </summary>
-		private void Form7_Shown(object sender,  System.EventArgs e)
+		private void Form309reconfbp_Shown(object sender,  System.EventArgs e)
 		{
 			form1.Text = "デモ - [FBP法]";
 			if (form1.imf == null){
@@ -262,7 +262,7 @@ namespace _06image
 		/// <summary>
 		/// The sinogram is px bins wide and pa angles tall and replaces the shown image.
 		/// </summary>
-		private void buttonProjection2Pi_Click(object sender, System.EventArgs e)
+		private void buttonProjection_Click(object sender, System.EventArgs e)
 		{
 			pa = (int)numericUpDownProjection.Value;
 			forward_projection(sender, e);
@@ -888,7 +888,7 @@ namespace _06image
 			this.buttonProjection.TabIndex = 2;
 			this.buttonProjection.Text = "作成";
 			this.buttonProjection.UseVisualStyleBackColor = true;
-			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection2Pi_Click);
+			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection_Click);
 			// 
 			// buttonRampFiltering
 			// 
@@ -1171,7 +1171,7 @@ namespace _06image
 			this.MaximizeBox = false;
 			this.Name = "Form309reconfbp";
 			this.Text = "FBPデモ";
-			this.Shown += new System.EventHandler(this.Form7_Shown);
+			this.Shown += new System.EventHandler(this.Form309reconfbp_Shown);
 			this.groupBoxProjection.ResumeLayout(false);
 			this.groupBoxProjection.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownProjection)).EndInit();

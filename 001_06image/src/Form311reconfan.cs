@@ -53,7 +53,7 @@ namespace _06image
 		/// With no image loaded in form1, the Shepp phantom is used. The default angle count is set
 		/// equal to the image height, with up to four times that allowed.
 		/// </summary>
-		private void Form7_Shown(object sender, System.EventArgs e)
+		private void Form311reconfan_Shown(object sender, System.EventArgs e)
 		{
 			form1.Text="デモ - [ファンビーム]";
 
@@ -239,7 +239,7 @@ namespace _06image
 			cw=-1;
 		}
 
-		private void buttonProjection2Pi_Click(object sender, System.EventArgs e)
+		private void buttonProjection_Click(object sender, System.EventArgs e)
 		{
 			pa=(int)numericUpDownProjection.Value;
 			forward_projection_fan(sender,e);
@@ -942,7 +942,7 @@ namespace _06image
 			this.buttonProjection.TabIndex = 2;
 			this.buttonProjection.Text = "投影作成";
 			this.buttonProjection.UseVisualStyleBackColor = true;
-			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection2Pi_Click);
+			this.buttonProjection.Click += new System.EventHandler(this.buttonProjection_Click);
 			// 
 			// buttonCorrectProjection
 			// 
@@ -1199,7 +1199,7 @@ namespace _06image
 			this.MaximizeBox = false;
 			this.Name = "Form311reconfan";
 			this.Text = "ファンビームデモ";
-			this.Shown += new System.EventHandler(this.Form7_Shown);
+			this.Shown += new System.EventHandler(this.Form311reconfan_Shown);
 			this.groupBoxProjection.ResumeLayout(false);
 			this.groupBoxProjection.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownSourceDistance)).EndInit();
