@@ -29,7 +29,7 @@ public Form308reconft()
 }
 
 //---- 初期化 ----
-void Form16_Shown(System.Object sender, System.EventArgs e)
+void Form308reconft_Shown(System.Object sender, System.EventArgs e)
 {
 	form1.Text = "デモ - [フーリエ変換法]";
 	// When no image is loaded, a Shepp phantom is built so that the arrays always exist.
@@ -384,7 +384,7 @@ void forward_projection(System.Object sender, System.EventArgs e)
 	// 投影
 	double xx,yy,s,ss,si,transD,cofs,sinf,cofsabs,sinfabs;
 	double[] weight3 = new double[3];
-	int sum,p2hbase;
+	int bin,p2hbase;
 	double pxmin = 0, pxmax = 0;
 	int pxcolor, i1;
 	int row = 0;
@@ -420,15 +420,15 @@ void forward_projection(System.Object sender, System.EventArgs e)
 				weight3[0] = weight3[1] = weight3[2] = 0;
 				xx = xi-nx/2;
 				s = xx*cofs + yy*sinf;
-				sum = (int)Math.Floor(s + 0.5);
-				p2hbase = px/2+sum;
+				bin = (int)Math.Floor(s + 0.5);
+				p2hbase = px/2+bin;
 				// Bins 0 and px-1 are excluded so that p2hbase-1 and p2hbase+1 stay inside the
 				// row.
 				if(p2hbase >= 1 && p2hbase <= px-2){  //投影範囲  
-					transD = sum-0.5;
+					transD = bin-0.5;
 					// sinfabs is always the larger of |sin| and |cos|. The pixel is treated as a
 					// unit square whose shadow on the detector can spill into the bins on either
-					// side of the nearest one, sum. ss measures how far that shadow crosses the
+					// side of the nearest one, bin. ss measures how far that shadow crosses the
 					// lower bin edge, transD.
 					ss = transD - (s - (sinfabs-cofsabs)/2);
 					if(ss > 0){
@@ -442,7 +442,7 @@ void forward_projection(System.Object sender, System.EventArgs e)
 							weight3[0] = ss*ss/(2*sinfabs*cofsabs);
 						}
 					}
-					transD = sum+0.5;
+					transD = bin+0.5;
 					ss = s + (sinfabs-cofsabs)/2 - transD;
 					if(ss > 0){
 						weight3[2] = cofsabs/(2*sinfabs) + ss/sinfabs;
@@ -631,13 +631,13 @@ void othogonal(double[] pr, int px, int pa)
 					thetatheta = thetatheta + pa;
 					rr = px - rr;
 				}
-				int random = (int)rr;
-				if(random >= 0 && random <= px-2){
-					double Rd = rr - random;
+				int r2h = (int)rr;
+				if(r2h >= 0 && r2h <= px-2){
+					double Rd = rr - r2h;
 					double _Rd = 1- Rd;
-					int Random_1 = random+1;
-					int p2hc = random;
-					int p2hcplus1 = Random_1;
+					int r2hplus1 = r2h+1;
+					int p2hc = r2h;
+					int p2hcplus1 = r2hplus1;
 					int theta =  (int)(Math.Floor(thetatheta));
 					int thetaplus1 = theta+1;
 					double thetatd = thetatheta-theta;
@@ -645,12 +645,12 @@ void othogonal(double[] pr, int px, int pa)
 					
 					if(theta < 0){
 						theta = theta+pa;
-						random = px - random;
-						Random_1 = px - Random_1;
+						r2h = px - r2h;
+						r2hplus1 = px - r2hplus1;
 					}else if(theta > pa-1){
 						theta = theta-pa;
-						random = px - random;
-						Random_1 = px - Random_1;
+						r2h = px - r2h;
+						r2hplus1 = px - r2hplus1;
 					}
 					// The upper angle neighbour is wrapped on its own, since theta+1 can pass pa-1
 					// when theta itself does not.
@@ -666,8 +666,8 @@ void othogonal(double[] pr, int px, int pa)
 				prj[k*nx+j] = 
 				thetatd*Rd*pr[(thetaplus1)*px+p2hcplus1]
 				+thetatd*_Rd*pr[(thetaplus1)*px+p2hc]
-				+_thetatd*Rd*pr[(theta)*px+Random_1]
-				+_thetatd*_Rd*pr[(theta)*px+random];
+				+_thetatd*Rd*pr[(theta)*px+r2hplus1]
+				+_thetatd*_Rd*pr[(theta)*px+r2h];
 				}
 			}
 		}
@@ -723,15 +723,15 @@ void othogonal(double[] pr, int px, int pa)
 					thetatheta = thetatheta + pa;
 					rr = px - rr;
 				}
-				int random = (int)rr;
-				// random+2 must stay at or below px-1, and random-1 at or above 0.
-				if(random >= 1 && random <= px-3){
-					int Random_1 = random-1;
-					int Random_2 = random+1;
-					int Random_3 = random+2;
-					double RR = rr - random;
+				int r2h = (int)rr;
+				// r2h+2 must stay at or below px-1, and r2h-1 at or above 0.
+				if(r2h >= 1 && r2h <= px-3){
+					int r2hminus1 = r2h-1;
+					int r2hplus1 = r2h+1;
+					int r2hplus2 = r2h+2;
+					double RR = rr - r2h;
 					// These are cubic Lagrange weights for nodes at -1, 0, 1 and 2 around the
-					// sample random. At RR=0, M_2=1 and the others are 0.
+					// sample r2h. At RR=0, M_2=1 and the others are 0.
 					double M_3 = -RR*(RR-1)*(RR-2)/6;
 					double M_2 = (RR+1)*(RR-1)*(RR-2)/2;
 					double M_1 = -RR*(RR+1)*(RR-2)/2;
@@ -745,10 +745,10 @@ void othogonal(double[] pr, int px, int pa)
 					thetasi[3] = thetasi[1] + 2;
 					for(int i=0;i<4;i++){
 						linear2[i] 
-						= M_3*prOneRound[thetasi[i]*px+Random_1]
-						+M_2*prOneRound[thetasi[i]*px+(random)]
-						+M_1*prOneRound[thetasi[i]*px+Random_2]
-						+M_0*prOneRound[thetasi[i]*px+(Random_3)];
+						= M_3*prOneRound[thetasi[i]*px+r2hminus1]
+						+M_2*prOneRound[thetasi[i]*px+(r2h)]
+						+M_1*prOneRound[thetasi[i]*px+r2hplus1]
+						+M_0*prOneRound[thetasi[i]*px+(r2hplus2)];
 					}
 					double thetatd = thetatheta+1-thetasi[1];
 					double _thetatd = 
@@ -1202,7 +1202,7 @@ private void InitializeComponent()
 	this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 	this.Name = "Form308reconft";
 	this.Text = "フーリエ変換法";
-	this.Shown += new System.EventHandler(this.Form16_Shown);
+	this.Shown += new System.EventHandler(this.Form308reconft_Shown);
 	this.groupBox1.ResumeLayout(false);
 	this.groupBox1.PerformLayout();
 	((System.ComponentModel.ISupportInitialize)(this.numericUpDownZeroPadding)).EndInit();
