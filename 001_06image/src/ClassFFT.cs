@@ -189,8 +189,8 @@ namespace _06image
             // input.
             if (ir == -1) {
                 for (i = 0; i < nx; i++) {
-                    xr[i] = xr[i] / (double)nx;
-                    xi[i] = xi[i] / (double)nx;
+                    xr[i] = xr[i] / nx;
+                    xi[i] = xi[i] / nx;
                 }
             }
             return;
@@ -216,7 +216,7 @@ namespace _06image
             double d;
 
             // co is filled from si by a quarter-period shift: cos(d·i) = sin(d·(i+nx/4)).
-            d = 2.0 * System.Math.PI / (double)nx;
+            d = 2.0 * System.Math.PI / nx;
             for (i = 0; i < nx / 4; i++) {	/* Calculate Sine-Waves */
                 si[i] = System.Math.Sin(d * i);
                 co[i + nx / 4] = -si[i];

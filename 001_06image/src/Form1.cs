@@ -505,7 +505,7 @@ public class Form1 : System.Windows.Forms.Form
 				bmp.SetPixel(j,i,Color.FromArgb(c, c, c));
 			}
 		}
-		pictureBoxDsp.Image = (Image)bmp;
+		pictureBoxDsp.Image = bmp;
 	}
 
 	// 原寸大の画像
@@ -520,7 +520,7 @@ public class Form1 : System.Windows.Forms.Form
 		}
 		form205.pictureBoxOriginalSize.Width = nx;
 		form205.pictureBoxOriginalSize.Height = ny;
-		form205.pictureBoxOriginalSize.Image = (Image)bmp;
+		form205.pictureBoxOriginalSize.Image = bmp;
 	}
 
 	// マウスの位置の列を Y 方向プロファイルに表示
