@@ -102,7 +102,7 @@ namespace _06image {
             this.menuItemImageCopy.Text = "画像のコピー(&I)";
             this.menuItemImageCopy.Click += new System.EventHandler(this.menuItemImageCopy_Click);
             // 
-            // Form4
+            // Form203proy
             // 
             this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
             this.ClientSize = new System.Drawing.Size(160, 388);
@@ -112,7 +112,7 @@ namespace _06image {
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
-            this.Name = "Form4";
+            this.Name = "Form203proy";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "画像 1";
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxProfileY)).EndInit();

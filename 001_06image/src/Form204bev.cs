@@ -77,7 +77,7 @@ namespace _06image
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
-            this.Name = "Form5";
+            this.Name = "Form204bev";
             this.Text = "画像 1 - 鳥瞰図";
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxBev)).EndInit();
             this.contextMenuStrip1.ResumeLayout(false);
