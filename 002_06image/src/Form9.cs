@@ -30,7 +30,7 @@ namespace _06image
 			InitializeComponent();
 		}
 
-		private void contextMenuStrip1_Click(object sender, System.EventArgs e)
+		private void toolStripMenuCopy_Click(object sender, System.EventArgs e)
 		{	// メニュー クリック
 			System.Windows.Forms.Clipboard.SetDataObject( pictureBoxOriginalSize.Image );
 		}
@@ -125,7 +125,7 @@ namespace _06image
             this.ToolStripMenuYPro});
 			this.contextMenuStrip1.Name = "contextMenuStrip1";
 			this.contextMenuStrip1.Size = new System.Drawing.Size(229, 70);
-			this.toolStripMenuCopy.Click += new System.EventHandler(this.contextMenuStrip1_Click);
+			this.toolStripMenuCopy.Click += new System.EventHandler(this.toolStripMenuCopy_Click);
 			// 
 			// toolStripMenuCopy
 			// 
