@@ -25,7 +25,7 @@ public class Form1 : System.Windows.Forms.Form
 	private Form3 form3;
 	private Form4 form4;
 	private Form5 form5;
-	private Form999ver form6;
+	private Form999ver form999;
 	private Form9 form9;
 	private bool pdraw = true;
 
@@ -176,7 +176,7 @@ public class Form1 : System.Windows.Forms.Form
 		if(form3 != null) form3.Dispose();
 		if(form4 != null) form4.Dispose();
 		if(form5 != null) form5.Dispose();
-		if(form6 != null) form6.Dispose();
+		if(form999 != null) form999.Dispose();
 		if(form9 != null) form9.Dispose();
 		if( disposing ) {
 			if( components != null ) components.Dispose();
@@ -488,14 +488,14 @@ public class Form1 : System.Windows.Forms.Form
 			this.toolStripSplitButtonBarCopy.Name = "toolStripSplitButtonBarCopy";
 			this.toolStripSplitButtonBarCopy.Size = new System.Drawing.Size(32, 22);
 			this.toolStripSplitButtonBarCopy.Text = "バー付きコピー";
-			this.toolStripSplitButtonBarCopy.Click += new System.EventHandler(this.menuItemEABarcopy_Click);
+			this.toolStripSplitButtonBarCopy.Click += new System.EventHandler(this.menuItemEABarCopy_Click);
 			// 
 			// ToolStripMenuItemABarCopy
 			// 
 			this.ToolStripMenuItemABarCopy.Name = "ToolStripMenuItemABarCopy";
 			this.ToolStripMenuItemABarCopy.Size = new System.Drawing.Size(291, 22);
 			this.ToolStripMenuItemABarCopy.Text = "バー付きコピー [transverse/axial] (&B)";
-			this.ToolStripMenuItemABarCopy.Click += new System.EventHandler(this.menuItemEABarcopy_Click);
+			this.ToolStripMenuItemABarCopy.Click += new System.EventHandler(this.menuItemEABarCopy_Click);
 			// 
 			// ToolStripMenuItemCBarCopy
 			// 
@@ -784,7 +784,7 @@ public class Form1 : System.Windows.Forms.Form
 			this.menuItemEABarCopy.Name = "menuItemEABarCopy";
 			this.menuItemEABarCopy.Size = new System.Drawing.Size(303, 22);
 			this.menuItemEABarCopy.Text = "バー付きコピー [transverse/axial] (&B)";
-			this.menuItemEABarCopy.Click += new System.EventHandler(this.menuItemEABarcopy_Click);
+			this.menuItemEABarCopy.Click += new System.EventHandler(this.menuItemEABarCopy_Click);
 			// 
 			// menuItemECBarCopy
 			// 
@@ -1018,7 +1018,7 @@ public class Form1 : System.Windows.Forms.Form
 			this.menuItemBarCopy.Name = "menuItemBarCopy";
 			this.menuItemBarCopy.Size = new System.Drawing.Size(303, 22);
 			this.menuItemBarCopy.Text = "バー付きコピー(&B)";
-			this.menuItemBarCopy.Click += new System.EventHandler(this.menuItemEABarcopy_Click);
+			this.menuItemBarCopy.Click += new System.EventHandler(this.menuItemEABarCopy_Click);
 			// 
 			// menuItemTextCopy
 			// 
@@ -1465,7 +1465,7 @@ public class Form1 : System.Windows.Forms.Form
 				}
 			}
 		}
-		pictureBoxBar.Image = (Image)bmp;
+		pictureBoxBar.Image = bmp;
 	}
 
 	// ファイルを開く
@@ -1547,9 +1547,9 @@ public class Form1 : System.Windows.Forms.Form
 				}
 				if(imf != null)
 					imf = null;
-				pictureBoxDspXY.Image = (Image)bmp;
-				pictureBoxDspXZ.Image = (Image)bmp;
-				pictureBoxDspYZ.Image = (Image)bmp;
+				pictureBoxDspXY.Image = bmp;
+				pictureBoxDspXZ.Image = bmp;
+				pictureBoxDspYZ.Image = bmp;
 				labelFname.Text = "画像 1";
 				labelMax.Text = "Maximum";
 				labelMin.Text = "Minimum";
@@ -1676,9 +1676,9 @@ public class Form1 : System.Windows.Forms.Form
 						bmpx.SetPixel(j,i,Color.FromArgb(R(c), G(c), B(c)));
 				}
 			}
-			pictureBoxDspXY.Image = (Image)bmpx;
-			pictureBoxDspXZ.Image = (Image)bmpx;
-			pictureBoxDspYZ.Image = (Image)bmpx;
+			pictureBoxDspXY.Image = bmpx;
+			pictureBoxDspXZ.Image = bmpx;
+			pictureBoxDspYZ.Image = bmpx;
 			return;
 		}
 		Bitmap bmp1 = new Bitmap(256,256,PixelFormat.Format32bppArgb);
@@ -1703,12 +1703,12 @@ public class Form1 : System.Windows.Forms.Form
 			}
 		}
 		if(checkBoxGuide.Checked){
-			p = Graphics.FromImage((Image)bmp1);
+			p = Graphics.FromImage(bmp1);
 			p.DrawLine(pn, sx2, 0, sx2, 256);
 			p.DrawLine(pn, 0, sy2, 256, sy2);
 			p.Dispose();
 		}
-		pictureBoxDspXY.Image = (Image)bmp1;
+		pictureBoxDspXY.Image = bmp1;
 		for(int i=0; i<256; i++){
 			for(int j=0; j<256; j++){
 				int c = (int)((imgXZ[i*256+j]-min)/(max-min)*255.0);
@@ -1721,12 +1721,12 @@ public class Form1 : System.Windows.Forms.Form
 			}
 		}
 		if(checkBoxGuide.Checked){
-			p = Graphics.FromImage((Image)bmp2);
+			p = Graphics.FromImage(bmp2);
 			p.DrawLine(pn, sx2, 0, sx2, 256);
 			p.DrawLine(pn, 0, sz2, 256, sz2);
 			p.Dispose();
 		}
-		pictureBoxDspXZ.Image = (Image)bmp2;
+		pictureBoxDspXZ.Image = bmp2;
 		for(int i=0; i<256; i++){
 			for(int j=0; j<256; j++){
 				int c = (int)((imgYZ[i*256+j]-min)/(max-min)*255.0);
@@ -1739,13 +1739,13 @@ public class Form1 : System.Windows.Forms.Form
 			}
 		}
 		if(checkBoxGuide.Checked){
-			p = Graphics.FromImage((Image)bmp3);
+			p = Graphics.FromImage(bmp3);
 			// The vertical guide is mirrored to match the flipped y axis of the sagittal slice.
 			p.DrawLine(pn, 255-sy2, 0, 255-sy2, 256);
 			p.DrawLine(pn, 0, sz2, 256, sz2);
 			p.Dispose();
 		}
-		pictureBoxDspYZ.Image = (Image)bmp3;
+		pictureBoxDspYZ.Image = bmp3;
 		pn.Dispose();
 	}
 
@@ -1795,7 +1795,7 @@ public class Form1 : System.Windows.Forms.Form
 	/// </summary>
 	private void draw_system(int n){
 		Bitmap bmp = new Bitmap(pictureBoxSystem.Width,pictureBoxSystem.Height,PixelFormat.Format32bppArgb);
-		Graphics g = Graphics.FromImage((Image)bmp);
+		Graphics g = Graphics.FromImage(bmp);
 		Pen p = new Pen(Color.Black);
 		SolidBrush sdw = new SolidBrush(Color.Black);
 		Font font = new System.Drawing.Font("MS UI Gothic", 9);
@@ -1906,7 +1906,7 @@ public class Form1 : System.Windows.Forms.Form
 		p.Dispose();
 		sdw.Dispose();
 		font.Dispose();
-		pictureBoxSystem.Image = (Image)bmp;
+		pictureBoxSystem.Image = bmp;
 	}
 
 	// ファイルを保存（.img）
@@ -2021,9 +2021,9 @@ public class Form1 : System.Windows.Forms.Form
 				}
 				if(imf != null)
 					imf = null;
-				pictureBoxDspXY.Image = (Image)bmp;
-				pictureBoxDspXZ.Image = (Image)bmp;
-				pictureBoxDspYZ.Image = (Image)bmp;
+				pictureBoxDspXY.Image = bmp;
+				pictureBoxDspXZ.Image = bmp;
+				pictureBoxDspYZ.Image = bmp;
 				labelFname.Text = "画像 1";
 				labelMax.Text = "Maximum";
 				labelMin.Text = "Minimum";
@@ -2074,7 +2074,7 @@ public class Form1 : System.Windows.Forms.Form
 		Clipboard.SetDataObject(pictureBoxDspYZ.Image);
 	}
 	// コピー（バー付き）
-	private void menuItemEABarcopy_Click(object sender, System.EventArgs e)
+	private void menuItemEABarCopy_Click(object sender, System.EventArgs e)
 	{
 		// Nothing is copied before a slice is shown.
 		if(pictureBoxDspXY.Image == null)
@@ -2093,7 +2093,7 @@ public class Form1 : System.Windows.Forms.Form
 		for(int i=0; i<256; i++){
 			for(int j=0; j<256; j++){
 				// Copies the pixels already rendered, so the result includes any guide lines.
-				bmp.SetPixel(j+32,i,((Bitmap)(Image)pictureBoxDspXY.Image).GetPixel(j, i));
+				bmp.SetPixel(j+32,i,((Bitmap)pictureBoxDspXY.Image).GetPixel(j, i));
 			}
 		}
 		Clipboard.SetDataObject(bmp);
@@ -2113,7 +2113,7 @@ public class Form1 : System.Windows.Forms.Form
 		}
 		for(int i=0; i<256; i++){
 			for(int j=0; j<256; j++){
-				bmp.SetPixel(j+32,i,((Bitmap)(Image)pictureBoxDspXZ.Image).GetPixel(j, i));
+				bmp.SetPixel(j+32,i,((Bitmap)pictureBoxDspXZ.Image).GetPixel(j, i));
 			}
 		}
 		Clipboard.SetDataObject(bmp);
@@ -2133,7 +2133,7 @@ public class Form1 : System.Windows.Forms.Form
 		}
 		for(int i=0; i<256; i++){
 			for(int j=0; j<256; j++){
-				bmp.SetPixel(j+32,i,((Bitmap)(Image)pictureBoxDspYZ.Image).GetPixel(j, i));
+				bmp.SetPixel(j+32,i,((Bitmap)pictureBoxDspYZ.Image).GetPixel(j, i));
 			}
 		}
 		Clipboard.SetDataObject(bmp);
@@ -2265,7 +2265,7 @@ public class Form1 : System.Windows.Forms.Form
 						bmp.SetPixel(j,i,Color.FromArgb(R(c) ,G(c) ,B(c) ));
 				}
 			}
-			form9.pictureBoxOriginalSize.Image = (Image)bmp;
+			form9.pictureBoxOriginalSize.Image = bmp;
 			form9.Show();
 			menuItemVOriginalSize.Checked = true;
 			toolStripButtonOriginalSize.Checked = true;
@@ -2281,7 +2281,7 @@ public class Form1 : System.Windows.Forms.Form
 	{
 		menuItemVGray.Checked = true;
 		menuItemVColor.Checked = false;
-		toolStripButtonBar.Image = (System.Drawing.Image)(_06image.Properties.Resources.Icon6);
+		toolStripButtonBar.Image = _06image.Properties.Resources.Icon6;
 		cflag = 0;
 		bar();
 		// The file label still showing its initial text means no volume is loaded, so there is
@@ -2294,7 +2294,7 @@ public class Form1 : System.Windows.Forms.Form
 	{
 		menuItemVGray.Checked = false;
 		menuItemVColor.Checked = true;
-		toolStripButtonBar.Image = (System.Drawing.Image)(_06image.Properties.Resources.Icon7);
+		toolStripButtonBar.Image = _06image.Properties.Resources.Icon7;
 		cflag = 1;
 		bar();
 		if(labelFname.Text != "画像 1")
@@ -2378,8 +2378,8 @@ public class Form1 : System.Windows.Forms.Form
 	// バージョン情報表示
 	private void menuItemHVersion_Click(object sender, System.EventArgs e)
 	{
-		form6 = new Form999ver();
-		form6.Show();
+		form999 = new Form999ver();
+		form999.Show();
 	}
 
 	// カラーバー操作によるカラースケール表示
@@ -2388,13 +2388,13 @@ public class Form1 : System.Windows.Forms.Form
 		if(cflag==0){
 			menuItemVGray.Checked = false;
 			menuItemVColor.Checked = true;
-			toolStripButtonBar.Image = (System.Drawing.Image)(_06image.Properties.Resources.Icon7);
+			toolStripButtonBar.Image = _06image.Properties.Resources.Icon7;
 			toolStripButtonBar.Text = "グレースケールへ変更";
 			cflag = 1;
 		}else{
 			menuItemVGray.Checked = true;
 			menuItemVColor.Checked = false;
-			toolStripButtonBar.Image = (System.Drawing.Image)(_06image.Properties.Resources.Icon6);
+			toolStripButtonBar.Image = _06image.Properties.Resources.Icon6;
 			toolStripButtonBar.Text = "カラースケールへ変更";
 			cflag = 0;
 		}
