@@ -1491,10 +1491,10 @@ public class Form1 : System.Windows.Forms.Form
 			int length = (int)fiinfo.Length;
 			// Cube side if the file holds 16-bit voxels (2 bytes each). For example, 256x256x256
 			// shorts is 33554432 bytes; half of that is 16777216, whose cube root is 256.
-			double gs1= Math.Pow((double)(length/2), 1.0 / 3.0);
+			double gs1= Math.Pow(length/2, 1.0 / 3.0);
 			// Cube side if the file holds 32-bit float voxels (4 bytes each). For example,
 			// 128x128x128 floats is 8388608 bytes; a quarter is 2097152, whose cube root is 128.
-			double gs2= Math.Pow((double)(length/4), 1.0 / 3.0);
+			double gs2= Math.Pow(length/4, 1.0 / 3.0);
 			// The small offset lets a cube root that Math.Pow returns just under a whole number
 			// still truncate to that number.
 			int s1 = (int)(gs1 + 0.0000001);
@@ -1977,8 +1977,8 @@ public class Form1 : System.Windows.Forms.Form
 		using (BinaryReader sr = new BinaryReader(File.OpenRead(filename))) {
 			FileInfo fiinfo = new FileInfo(filename);
 			int length = (int)fiinfo.Length;
-			double gs1= Math.Pow((double)(length/2), 1.0 / 3.0);
-			double gs2= Math.Pow((double)(length/4), 1.0 / 3.0);
+			double gs1= Math.Pow(length/2, 1.0 / 3.0);
+			double gs2= Math.Pow(length/4, 1.0 / 3.0);
 			int s1 = (int)(gs1 + 0.0000001);
 			int s2 = (int)(gs2 + 0.0000001);
 			int i;
