@@ -665,7 +665,7 @@ namespace Registration_Vewer_Ver._2
             this.numeric_clear.Name = "numeric_clear";
             this.numeric_clear.Size = new System.Drawing.Size(80, 19);
             this.numeric_clear.TabIndex = 37;
-            this.numeric_clear.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged_1);
+            this.numeric_clear.ValueChanged += new System.EventHandler(this.numeric_clear_ValueChanged);
             // 
             // check_Rev
             // 

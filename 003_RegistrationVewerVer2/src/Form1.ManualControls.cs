@@ -1006,7 +1006,7 @@ namespace Registration_Vewer_Ver._2
         /// </summary>
         private void check_div_Checked(object sender, System.EventArgs e)
         {
-            checkmanual_zy.Checked = checkmanual_zx.Checked = ((!checkmanual_xy.Checked) & true);
+            checkmanual_zy.Checked = checkmanual_zx.Checked = !checkmanual_xy.Checked;
         }
 
         private void radio_pt1_CheckedChanged(object sender, System.EventArgs e)

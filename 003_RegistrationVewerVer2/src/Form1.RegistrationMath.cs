@@ -712,7 +712,7 @@ namespace Registration_Vewer_Ver._2
             }
 
 
-            // The PI constant is defined outside this code; angles are given in degrees.
+            // Angles are given in degrees.
             sita = Math.Sin(xy_th * PI / 180);
             cosy = Math.Cos(xy_th * PI / 180);
 

@@ -526,7 +526,7 @@ namespace Registration_Vewer_Ver._2
         /// gives 10 and 7. A negative n mirrors this, so -3 gives cl_p 10 and cl_m 7. Values
         /// outside -9..9 leave the previous weights unchanged.
         /// </summary>
-        private void numericUpDown1_ValueChanged_1(object sender, EventArgs e)
+        private void numeric_clear_ValueChanged(object sender, EventArgs e)
         {
             Clear = (int)numeric_clear.Value;
             if (Clear == 0)

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 namespace Registration_Vewer_Ver._2
 {
     /// <summary>
-    /// Entry-point container for the viewer; it holds no members here.
+    /// Entry-point container for the viewer; Main itself is in Form1.
     /// </summary>
     static class Program
     {
